@@ -43,7 +43,7 @@ namespace StatusChecker
                     // Second launch: connect to the running copy's IPC server. The address must
                     // match the channel name and object URI registered in the first copy.
                     IpcClientChannel channel = new IpcClientChannel();
-                    ChannelServices.RegisterChannel(channel, true);
+                    ChannelServices.RegisterChannel(channel, Type.GetType("Mono.Runtime") == null);
                     RemoteMessage remoteMessage = (RemoteMessage)Activator.GetObject(typeof(RemoteMessage), "ipc://remote/message");
                     // The arguments are joined with no separator here, while the first-launch path
                     // further down joins them with spaces.
@@ -69,7 +69,7 @@ namespace StatusChecker
                 try
                 {
                     IpcServerChannel channel = new IpcServerChannel("remote");
-                    ChannelServices.RegisterChannel(channel, true);
+                    ChannelServices.RegisterChannel(channel, Type.GetType("Mono.Runtime") == null);
                     Console.WriteLine("Listening on {0}", channel.GetChannelUri());
                     RemoteMessage remoteMessage = new RemoteMessage();
                     remoteMessage.eventCall += new RemoteMessage.CallHandler(RecvMsg);
@@ -83,6 +83,11 @@ namespace StatusChecker
                     _tabPageManager = new TabPageManager(tabControl1);
                     //グローバル変数セッティング初期化
                     Initialize();
+                    //リストを読み込む (LoadGui の Setting が自動保存で上書きする前に)
+                    if (Front.AutoSave)
+                    {
+                        AllLoad();
+                    }
                     //GUI設定
                     LoadGui();
                     this.Text = Front.AppName;
@@ -110,11 +115,6 @@ namespace StatusChecker
                     if (Front.VersionCheck && NewVersionCheck() == true)
                     {
                         Environment.Exit(0);
-                    }
-                    //リストを読み込む
-                    if (Front.AutoSave)
-                    {
-                        AllLoad();
                     }
                     //タブの表示
                     for (int i = 1; i <= Front.TabNumber; i++)

@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Plugin;
 
 namespace StatusChecker
@@ -595,6 +596,139 @@ namespace StatusChecker
 				Result["rating"]="";
 			}
 			return Result;
+		}
+		#endregion
+		#region チェックスレッド
+		/// <summary>
+		/// CheckStart が起動するチェックスレッド。Front.ConnTemp が -2 なら全行、0～4 なら i % 5 がそれに
+		/// 等しい行をチェックする。-2 と -1 のスレッドが全行の終わりを待って CheckFinisher を呼ぶ。
+		/// </summary>
+		private void Check()
+		{
+			// CheckStart は 50ms 後に ConnTemp を書き換えるので最初に写し取る
+			int conn = Front.ConnTemp;
+			int tab = Front.TabNum;
+			string[] lines = Front.URI;
+			CheckProgress progress = new CheckProgress();
+			progress.CheckAfter = Front.Result;
+			progress.count = lines.Length;
+			progress.owner = this;
+
+			if(conn == -1)
+			{
+				while(Front.SuccPer < lines.Length)
+				{
+					Thread.Sleep(100);
+				}
+			}
+			else
+			{
+				string macro = Front.IsCustmize ? Front.MacroString : Front.DefaultMacro;
+				for(int i=0;i<lines.Length;i++)
+				{
+					if(conn != -2 && i % 5 != conn)
+					{
+						continue;
+					}
+					Dictionary<string,string> result = CheckURL(lines[i]);
+					if(result.Count > 0)
+					{
+						Front.Result[i] = MacroReplace(macro, result, SourceToken(lines[i], tab), tab);
+					}
+					Interlocked.Increment(ref Front.SuccPer);
+					Invoke(new MethodInvoker(progress.UpdateProgress));
+				}
+				if(conn != -2)
+				{
+					return;
+				}
+			}
+			CheckFinisher finisher = new CheckFinisher();
+			finisher.progress = progress;
+			// 最後の行が空ならその行にそのまま checked 行を書く
+			finisher.flag = Front.Result[Front.Result.Length - 1] == "";
+			Invoke(new MethodInvoker(finisher.Finish));
+		}
+
+		/// <summary>
+		/// 行の中で CheckAdd が見つけたアドレスを含む語。URL補完がオンならタブの設定でスキームを補う。
+		/// </summary>
+		private string SourceToken(string line, int tab)
+		{
+			string address = CheckAdd(line);
+			string source = line.Trim();
+			foreach(string token in line.Split(new char[]{' ', '\t'}, StringSplitOptions.RemoveEmptyEntries))
+			{
+				if(token.Contains(address))
+				{
+					source = token;
+					break;
+				}
+			}
+			if(!Front.UrlRepair || Front.URIsave[tab] == CheckState.Unchecked)
+			{
+				return source;
+			}
+			//ttpで補完ならttp://、それ以外はhttp://
+			string prefix = Front.URLhalfsave[tab] ? "ttp://" : "http://";
+			if(source.StartsWith("ttp://"))
+			{
+				return prefix + source.Substring(6);
+			}
+			if(Front.URIsave[tab] == CheckState.Checked && !source.Contains("://"))
+			{
+				return prefix + source;
+			}
+			return source;
+		}
+
+		/// <summary>
+		/// マクロ文字列の {$変数} を CheckURL の結果で置き換える。{$n … n$} の区間は、中の変数が
+		/// すべて値を持つときだけ書かれる。
+		/// </summary>
+		private static string MacroReplace(string macro, Dictionary<string,string> result, string source, int tab)
+		{
+			Dictionary<string,string> values = new Dictionary<string,string>();
+			values["source"] = source;
+			foreach(string key in new string[]{"result", "x-server", "reserve", "bitrate", "fps", "width", "height", "buffer", "title", "author", "copyright", "des", "rating"})
+			{
+				values[key] = result.ContainsKey(key) ? result[key] : "";
+			}
+			values["coninfo"] = result.ContainsKey("nowcon") ? result["nowcon"] : "";
+			values["maxcon"] = result.ContainsKey("max-con") ? result["max-con"] : "";
+			values["audio-bit"] = result.ContainsKey("audio-bitrate") ? result["audio-bitrate"] : "";
+			values["video-bit"] = result.ContainsKey("video-bitrate") ? result["video-bitrate"] : "";
+			//配信情報・タイトル情報の表示がオフのタブでは空にする
+			if(!Front.SpInfoOut[tab].Bitrate)
+			{
+				foreach(string key in new string[]{"bitrate", "audio-bit", "video-bit", "width", "height", "fps", "buffer"})
+				{
+					values[key] = "";
+				}
+			}
+			if(!Front.SpInfoOut[tab].TitleInfo)
+			{
+				foreach(string key in new string[]{"title", "author", "copyright", "des", "rating"})
+				{
+					values[key] = "";
+				}
+			}
+			MatchEvaluator variable = delegate(Match m)
+			{
+				return values.ContainsKey(m.Groups[1].Value) ? values[m.Groups[1].Value] : "";
+			};
+			string text = Regex.Replace(macro, @"\{\$(\d)(.*?)\1\$\}", delegate(Match m)
+			{
+				foreach(Match v in Regex.Matches(m.Groups[2].Value, @"\{\$([a-z-]+)\}"))
+				{
+					if(variable(v) == "")
+					{
+						return "";
+					}
+				}
+				return Regex.Replace(m.Groups[2].Value, @"\{\$([a-z-]+)\}", variable);
+			}, RegexOptions.Singleline);
+			return Regex.Replace(text, @"\{\$([a-z-]+)\}", variable);
 		}
 		#endregion
 		#region ヘッダ取得メソッド

@@ -7,8 +7,6 @@ using System.Threading;
 using System.Runtime.Remoting;
 using System.Diagnostics;
 using System.Net.Sockets;
-using StringHandler;
-using SelrerioKit;
 
 namespace StatusChecker
 {
@@ -334,9 +332,9 @@ namespace StatusChecker
         private void DelErrorBTN_Click(object sender, EventArgs e)
         {
             // The array is sized to the full line count, so the tail beyond j stays null.
-            // Assigning it to Lines writes those nulls as empty rows, so removing rows leaves
-            // blank lines at the end. Any row that contains the marker text anywhere is dropped,
-            // not just rows whose status field is an error.
+            // Joining it writes those nulls as empty rows (Mono's Lines setter throws on them),
+            // so removing rows leaves blank lines at the end. Any row that contains the marker
+            // text anywhere is dropped, not just rows whose status field is an error.
             string[] lines = new string[URLlist.Lines.Length];
             int j = 0;
             for (int i = 0; i < URLlist.Lines.Length; i++)
@@ -347,9 +345,9 @@ namespace StatusChecker
                     j++;
                 }
             }
-            // Clearing first makes the Lines assignment replace the whole box.
+            // Clearing first makes the assignment replace the whole box.
             URLlist.Text = "";
-            URLlist.Lines = lines;
+            URLlist.Text = string.Join("\r\n", lines);
         }
 
         private void DelErrorBTN1_Click(object sender, EventArgs e)
@@ -365,7 +363,7 @@ namespace StatusChecker
                 }
             }
             URLlist1.Text = "";
-            URLlist1.Lines = lines;
+            URLlist1.Text = string.Join("\r\n", lines);
 
         }
 
@@ -382,7 +380,7 @@ namespace StatusChecker
                 }
             }
             URLlist2.Text = "";
-            URLlist2.Lines = lines;
+            URLlist2.Text = string.Join("\r\n", lines);
         }
 
         private void DelErrorBTN3_Click(object sender, EventArgs e)
@@ -398,7 +396,7 @@ namespace StatusChecker
                 }
             }
             URLlist3.Text = "";
-            URLlist3.Lines = lines;
+            URLlist3.Text = string.Join("\r\n", lines);
         }
 
         private void DelErrorBTN4_Click(object sender, EventArgs e)
@@ -414,7 +412,7 @@ namespace StatusChecker
                 }
             }
             URLlist4.Text = "";
-            URLlist4.Lines = lines;
+            URLlist4.Text = string.Join("\r\n", lines);
         }
 
         private void DelErrorBTN5_Click(object sender, EventArgs e)
@@ -430,7 +428,7 @@ namespace StatusChecker
                 }
             }
             URLlist5.Text = "";
-            URLlist5.Lines = lines;
+            URLlist5.Text = string.Join("\r\n", lines);
         }
         #endregion
 

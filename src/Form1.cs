@@ -12,6 +12,10 @@ namespace StatusChecker
 		/// 必要なデザイナ変数です。
 		/// </summary>
 		private System.ComponentModel.IContainer components;
+		/// <summary>
+		/// The main page has no Tag, while sub tabs carry Tag "1" to "5" on both the page and its
+		/// URL box. tabControl1 itself has Tag "3".
+		/// </summary>
 		private System.Windows.Forms.TabPage tabPage1;
 
 		/// <summary>
@@ -36,15 +40,32 @@ namespace StatusChecker
 			int lParam);
 		private System.Windows.Forms.Button CheckStartBTN;
 
+		/// <summary>
+		/// Each of the six URL boxes shares the MainRClick menu and the URLlist_KeyDown handler, so
+		/// handlers bound to that menu must work out which box they act on. Only this main box also
+		/// has a KeyPress handler.
+		/// </summary>
 		private System.Windows.Forms.TextBox URLlist;
+		/// <summary>
+		/// No Interval or Enabled is set here, so the timer starts stopped with the default 100 ms
+		/// interval until code elsewhere changes it.
+		/// </summary>
 		private System.Windows.Forms.Timer timer1;
 
 		private System.Windows.Forms.CheckBox URLSaveCheck;
 		private System.Windows.Forms.CheckBox XonCheck;
+		/// <summary>
+		/// This list sits outside tabControl1, starts hidden, and is placed below the docked tab
+		/// area.
+		/// </summary>
 		private System.Windows.Forms.ListView DebugView1;
 		private System.Windows.Forms.ColumnHeader columnHeader1;
 
 		private System.Windows.Forms.ColumnHeader columnHeader2;
+		/// <summary>
+		/// All six cancel buttons share the CanselBTN_Click handler, so that handler cannot rely on
+		/// the sender's tab.
+		/// </summary>
 		private System.Windows.Forms.Button CanselBTN;
 		private System.Windows.Forms.ToolTip toolTip1;
 		private System.Windows.Forms.Button PastBTN;
@@ -52,8 +73,16 @@ namespace StatusChecker
 		private System.Windows.Forms.Button DelErrorBTN;
 		private System.Windows.Forms.CheckBox InfoConnection;
 		private System.Windows.Forms.Button ClearBTN;
+		/// <summary>
+		/// Click and DoubleClick both go to TaskTrayIcon_Click, so a double-click runs that handler
+		/// more than once.
+		/// </summary>
 		private System.Windows.Forms.NotifyIcon TaskTrayIcon;
 		private System.Windows.Forms.Button ExitBTN;
+		/// <summary>
+		/// The main tab and sub tabs 2, 4 and 5 also attach the Option menu to this button. Sub tab
+		/// 5 handles MouseClick rather than MouseDown, through PlayBTN5_MouseDown.
+		/// </summary>
 		private System.Windows.Forms.Button PlayBTN;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
 		private System.Windows.Forms.ToolStripMenuItem WindowResetMenuItem;
@@ -64,6 +93,9 @@ namespace StatusChecker
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
 		private System.Windows.Forms.ToolStripMenuItem PlayMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem StopMenuItem;
+		/// <summary>
+		/// Despite its name, this is a separator placed just above EndMenuItem.
+		/// </summary>
 		private System.Windows.Forms.ToolStripSeparator 終了ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem EndMenuItem;
 		private System.Windows.Forms.TabPage TabSub1;
@@ -110,10 +142,21 @@ namespace StatusChecker
 		private System.Windows.Forms.Button CheckStartBTN2;
 		private System.Windows.Forms.TextBox URLlist2;
 		private System.Windows.Forms.StatusStrip statusStrip1;
+		/// <summary>
+		/// Each progress bar starts at 100, so the bar looks complete before any check has run.
+		/// </summary>
 		private System.Windows.Forms.ToolStripProgressBar ProgressBar1;
 		private System.Windows.Forms.ToolStripStatusLabel StatusLabel1;
 		private System.Windows.Forms.ToolStripStatusLabel TimeLabel1;
+		/// <summary>
+		/// Spring makes the clock label fill the rest of the strip, right-aligned, starting at
+		/// "00:00:00".
+		/// </summary>
 		private System.Windows.Forms.ToolStripStatusLabel TimeLabel;
+		/// <summary>
+		/// This label starts with zero width and no text, as do the unnamed third labels on the sub
+		/// tab strips.
+		/// </summary>
 		private System.Windows.Forms.ToolStripStatusLabel DebugLabel1;
 		private System.Windows.Forms.TabPage tabPage3;
 		private System.Windows.Forms.Button ExitBTN3;
@@ -184,9 +227,18 @@ namespace StatusChecker
 		private System.Windows.Forms.CheckBox URLhalfsave3;
 		private System.Windows.Forms.CheckBox URLhalfsave4;
 		private System.Windows.Forms.CheckBox URLhalfsave5;
+		/// <summary>
+		/// Option is the context menu for tabControl1 and for some play buttons. It holds play,
+		/// save, load, clear, local IP, settings and tab-close items. Tab close is bound to
+		/// MouseDown rather than Click.
+		/// </summary>
 		private System.Windows.Forms.ContextMenuStrip Option;
 		private System.Windows.Forms.ToolStripMenuItem PlayContextMenu;
 		private System.Windows.Forms.ToolStripMenuItem SaveContextMenu;
+		/// <summary>
+		/// The filter string keeps literal quote characters at each end. openFileDialog1's filter
+		/// does not have them.
+		/// </summary>
 		private System.Windows.Forms.SaveFileDialog saveFileDialog1;
 		private System.Windows.Forms.ToolStripMenuItem AllSaveContextMenu;
 		private System.Windows.Forms.ToolStripMenuItem ReadContextMenu;
@@ -211,6 +263,11 @@ namespace StatusChecker
 		private System.Windows.Forms.ToolStripMenuItem すべて選択AToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
 		private System.Windows.Forms.ToolStripMenuItem SibInsertMenuItem;
+		/// <summary>
+		/// Every box-drawing item in this submenu uses the Insert_Sult handler, and the only
+		/// difference between them is the item's Text. Ctrl+Shift shortcuts give the thin symbols
+		/// and Alt+Shift the bold ones, except that ┏ uses Ctrl+Alt+W.
+		/// </summary>
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
@@ -234,6 +291,9 @@ namespace StatusChecker
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator14;
+		/// <summary>
+		/// This item is disabled and hidden and has no Click handler.
+		/// </summary>
 		private System.Windows.Forms.ToolStripMenuItem PluginMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator15;
 		private System.Windows.Forms.ToolStripMenuItem SibCustomizeMenuItem;
@@ -250,6 +310,10 @@ namespace StatusChecker
 		private System.Windows.Forms.ToolStripMenuItem タブを閉じるToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem TopPlay_MenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator19;
+		/// <summary>
+		/// Ctrl+Q on this item also uses Q, the key that the Ctrl+Shift+Q and Alt+Shift+Q symbol
+		/// shortcuts rely on.
+		/// </summary>
 		private System.Windows.Forms.ToolStripMenuItem 重複URL削除ToolStripMenuItem;
 		/// <summary>
 		/// This is held as a field rather than a local so that it stays alive for as long as the

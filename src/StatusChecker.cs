@@ -71,6 +71,7 @@ namespace StatusChecker
         public static DateTime time;
         public static bool IsCustmize;                          //カスタム接続設定
         public static string MacroString = "";
+        public const string DefaultMacro = "{$source} {$1@{$coninfo}/{$maxcon}+{$reserve}1$} || {$result} {$x-server} {$2(Bit:{$bitrate}/Aud:{$audio-bit}/{$fps})2$}";    //既定のマクロ
 
         //追加
         public static List<Sib> SibList = new List<Sib>();
@@ -329,7 +330,7 @@ namespace StatusChecker
             Front.PlayerPath = text.ToString();
             IniFileHandler.GetPrivateProfileString("OPT", "GETIP_URL", "http://taruo.net/ip/", text, (uint)text.Capacity, f);
             Front.IPCheckURL = text.ToString();
-            IniFileHandler.GetPrivateProfileString("OPT", "MACRO_STRING", "{$source} {$1@{$coninfo}/{$maxcon}+{$reserve}1$} || {$result} {$x-server} {$2(Bit:{$bitrate}/Aud:{$audio-bit}/{$fps})2$}", text, (uint)text.Capacity, f);
+            IniFileHandler.GetPrivateProfileString("OPT", "MACRO_STRING", DefaultMacro, text, (uint)text.Capacity, f);
             Front.MacroString = text.ToString();
             // Line number on the lookup page that holds the address, 1-based; see GetGlobalIP.
             Front.IPCheckLine = (int)IniFileHandler.GetPrivateProfileInt("OPT", "GETIP_LINE", 4, f);
@@ -607,6 +608,37 @@ namespace StatusChecker
         {
             this.InsertKey = _insertkey;
             this.ShurtCutKey = _shurtcutKey;
+        }
+    }
+
+    /// <summary>
+    /// タブごとの配信情報・タイトル情報の表示設定。Front.SpInfoOut に入り、HashSave で保存される。
+    /// </summary>
+    [Serializable]
+    public class SpInfo
+    {
+        public bool Bitrate;
+        public bool TitleInfo;
+
+        public SpInfo(bool _bitrate, bool _titleinfo)
+        {
+            this.Bitrate = _bitrate;
+            this.TitleInfo = _titleinfo;
+        }
+    }
+
+    /// <summary>
+    /// 再生候補の一行。Uri は "host:port"、IsOK はその行が "|| OK" を含むかどうか。
+    /// </summary>
+    public class PlayInfo
+    {
+        public string Uri;
+        public bool IsOK;
+
+        public PlayInfo(string _uri, bool _isok)
+        {
+            this.Uri = _uri;
+            this.IsOK = _isok;
         }
     }
 }

@@ -1,0 +1,173 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using Xunit;
+
+namespace StatusChecker.Tests
+{
+    public partial class FormTests
+    {
+        TextBox Main { get { return app.Get<TextBox>("URLlist"); } }
+
+        string MainText
+        {
+            get { return app.Do(() => Main.Text); }
+            set { app.Do(() => Main.Text = value); }
+        }
+
+        [Fact]
+        public void J04_DropErrorLines()
+        {
+            MainText = "a || OK\r\nb || 接続エラー(TimeOut)\r\nc || 不明なエラー\r\nd";
+            app.Click("DelErrorBTN");
+            Assert.Equal(new[] { "a || OK", "d" }, app.Do(() => Main.Lines).Where(l => l != "").ToArray());
+        }
+
+        [Fact]
+        public void J05_CopyPasteAndClear()
+        {
+            MainText = "copied list";
+            app.Click("CopyBTN");
+            Assert.Equal("copied list", app.Do(() => Clipboard.GetText()));
+            app.Click("ClearBTN");
+            Assert.Equal("", MainText);
+            app.Click("PastBTN");
+            Assert.Equal("copied list", MainText);
+        }
+
+        [Fact]
+        public void J06_EditMenu()
+        {
+            MainText = "one\r\ntwo\r\nthree";
+            // 一行削除 blanks the line that holds the caret, through the user32 stand-in
+            app.Do(() => Main.Select(6, 0));
+            app.Click("toolStripMenuItem1");
+            Assert.Equal(new[] { "one", "", "three" }, app.Do(() => Main.Lines));
+
+            app.Do(() => Main.Select(0, 3));
+            app.Click("切り取りToolStripMenuItem");
+            Assert.Equal("one", app.Do(() => Clipboard.GetText()));
+            Assert.StartsWith("\n", MainText.Replace("\r", ""));
+            app.Click("すべて選択AToolStripMenuItem");
+            app.Click("コピーToolStripMenuItem");
+            Assert.Equal(MainText, app.Do(() => Clipboard.GetText()));
+            app.Click("削除DToolStripMenuItem");
+            Assert.Equal("", MainText);
+            app.Click("貼り付けPToolStripMenuItem");
+            Assert.Equal(new[] { "", "", "three" }, app.Do(() => Main.Lines));
+        }
+
+        [Fact]
+        public void J07_SymbolsAndShortcutCustomizing()
+        {
+            ToolStripMenuItem symbols = app.Get<ToolStripMenuItem>("SibInsertMenuItem");
+            Func<List<ToolStripMenuItem>> items = () => app.Do(() => symbols.DropDownItems.OfType<ToolStripMenuItem>().ToList());
+            ToolStripMenuItem first = items().First();
+            MainText = "ab";
+            app.Do(() => Main.Select(1, 0));
+            app.Do(() => first.PerformClick());
+            Assert.Equal("a" + first.Text + "b", MainText);
+
+            // カスタマイズ: edit the first shortcut, then OK
+            IAsyncResult customizing = app.Form.BeginInvoke(new Action(() => items().Last().PerformClick()));
+            SibCustomizeForm form = app.WaitForm<SibCustomizeForm>();
+            app.Dialog<SibCustomizeSetDialog>(() =>
+            {
+                ListView view = AppFixture.Field<ListView>(form, "SibView");
+                view.Items[0].Selected = true;
+                typeof(SibCustomizeForm).GetMethod("SibView_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { view, EventArgs.Empty });
+            }, set =>
+            {
+                AppFixture.Field<TextBox>(set, "KeyTextBox1").Text = "★";
+                AppFixture.Field<CheckBox>(set, "CtrlCheck").Checked = true;
+                AppFixture.Field<CheckBox>(set, "AltCheck").Checked = true;
+                AppFixture.Field<CheckBox>(set, "ShiftCheck").Checked = false;
+                AppFixture.Field<ComboBox>(set, "KeycomboBox1").SelectedItem = "F9";
+                AppFixture.Field<Button>(set, "OK_BTN").PerformClick();
+            });
+            app.Do(() => AppFixture.Field<Button>(form, "OK_BTN").PerformClick());
+            app.Form.EndInvoke(customizing);
+
+            ToolStripMenuItem edited = items().First();
+            Assert.Equal("★", edited.Text);
+            Assert.Equal(Keys.Control | Keys.Alt | Keys.F9, edited.ShortcutKeys);
+            // saved in settingFile.dat with the next save (a tab switch saves)
+            app.Do(() => app.Get<TabControl>("tabControl1").SelectedIndex = 1);
+            app.Do(() => app.Get<TabControl>("tabControl1").SelectedIndex = 0);
+            using (FileStream fs = File.OpenRead(Path.Combine(app.Dir, "settingFile.dat")))
+            {
+                Hashtable saved = (Hashtable)new BinaryFormatter().Deserialize(fs);
+                Sib sib = ((List<Sib>)saved["ShurtCutKeys"])[0];
+                Assert.Equal("★", sib.InsertKey);
+                Assert.Equal(Keys.Control | Keys.Alt | Keys.F9, sib.ShurtCutKey);
+            }
+        }
+
+        [Fact]
+        public void J08_DuplicateUrlsRemoved()
+        {
+            MainText = "http://127.0.0.1:81/ a\r\nhttp://127.0.0.1:82/\r\nmms://127.0.0.1:81 b\r\ntext\r\ntext";
+            app.Click("重複URL削除ToolStripMenuItem");
+            Assert.Equal("http://127.0.0.1:81/ a\r\nhttp://127.0.0.1:82/\r\ntext\r\ntext", MainText.Replace("\n", "\r\n").Replace("\r\r", "\r"));
+
+            // CONFRICT_CHECK removes them before each check
+            int closed = AppFixture.FreePort();
+            app.Do(() => Front.IsConfrictCheck = true);
+            try
+            {
+                string[] lines = CheckMain("http://127.0.0.1:" + closed + "/ a\r\nhttp://127.0.0.1:" + closed + "/ b");
+                Assert.Contains("接続エラー", lines[0]);
+                Assert.DoesNotContain(lines, l => l.Contains(" b"));
+            }
+            finally
+            {
+                app.Do(() => Front.IsConfrictCheck = false);
+            }
+        }
+
+        /// <summary>Runs a ▼ menu item that opens a file or folder dialog and answers it.</summary>
+        void MenuWithDialog(string item, string dialogField, Action<CommonDialog> answer)
+        {
+            CommonDialog dialog = app.Get<CommonDialog>(dialogField);
+            IAsyncResult ar = app.Form.BeginInvoke(new Action(() => app.Get<ToolStripMenuItem>(item).PerformClick()));
+            app.AnswerCommonDialog(dialog, () => answer(dialog));
+            app.Form.EndInvoke(ar);
+        }
+
+        void AnswerFile(CommonDialog dialog, string file)
+        {
+            AppFixture.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+            AppFixture.Field<Button>(dialog, "openSaveButton").PerformClick();
+        }
+
+        [Fact]
+        public void J11_SaveAndLoadLists()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "statuschecker-" + Guid.NewGuid().ToString("N") + ".txt");
+            MainText = "one tab";
+            MenuWithDialog("SaveContextMenu", "saveFileDialog1", d => AnswerFile(d, file));
+            Assert.Equal("one tab", File.ReadAllText(file));
+
+            MainText = "";
+            MenuWithDialog("ReadContextMenu", "openFileDialog1", d => AnswerFile(d, file));
+            Assert.Equal("one tab", MainText);
+            File.Delete(file);
+
+            // all tabs: the folder dialogs start at the program's folder; OK keeps it
+            app.Do(() => app.Get<TextBox>("URLlist5").Text = "sub five");
+            MenuWithDialog("AllSaveContextMenu", "SavefolderBrowserDialog", d => AppFixture.Field<Button>(d, "okButton").PerformClick());
+            Assert.Equal("one tab", File.ReadAllText(Path.Combine(app.Dir, "main.txt")));
+            Assert.Equal("sub five", File.ReadAllText(Path.Combine(app.Dir, "sub5.txt")));
+
+            app.Click("AllClearContextMenu");
+            Assert.Equal("", MainText + app.Do(() => app.Get<TextBox>("URLlist5").Text));
+            MenuWithDialog("AlltabOpenContextMEnu", "LoadBrowserDialog", d => AppFixture.Field<Button>(d, "okButton").PerformClick());
+            Assert.Equal("one tab", MainText);
+            Assert.Equal("sub five", app.Do(() => app.Get<TextBox>("URLlist5").Text));
+        }
+    }
+}
