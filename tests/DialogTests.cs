@@ -23,16 +23,21 @@ namespace StatusChecker.Tests
         {
             app.Do(() => { Front.PlayerPath = AppFixture.Repo("stubs/player.sh"); Front.OKSelectPlayColor = Color.Wheat; Front.ErrorSelectPlayColor = Color.YellowGreen; });
             MainText = "http://127.0.0.1:1111/ || OK\r\nhttp://127.0.0.1:2222/  || 接続エラー(TimeOut)\r\ntext";
-            Color[] colors = null;
-            app.Dialog<SelectPlayURLDialog>(() => app.Get<ToolStripMenuItem>("PlayContextMenu").PerformClick(), d =>
-            {
-                ListView view = AppFixture.Field<ListView>(d, "URLView");
-                colors = view.Items.Cast<ListViewItem>().Select(i => i.BackColor).ToArray();
-                view.Items[1].Selected = true;
-                AppFixture.Field<Button>(d, "OK_BTN").PerformClick();
-            });
+            IAsyncResult ar = app.Form.BeginInvoke(new Action(() => app.Get<ToolStripMenuItem>("PlayContextMenu").PerformClick()));
+            SelectPlayURLDialog dialog = app.WaitForm<SelectPlayURLDialog>();
+            ListView view = AppFixture.Field<ListView>(dialog, "URLView");
+            Color[] colors = app.Do(() => view.Items.Cast<ListViewItem>().Select(i => i.BackColor).ToArray());
+            // OK without a row says so and stays open
+            app.Form.BeginInvoke(new Action(() => AppFixture.Field<Button>(dialog, "OK_BTN").PerformClick()));
+            Assert.Equal("アイテムが選択されていません。", app.AnswerMessageBox(DialogResult.OK));
+            app.Do(() => { view.Items[1].Selected = true; AppFixture.Field<Button>(dialog, "OK_BTN").PerformClick(); });
+            app.Form.EndInvoke(ar);
             Assert.Equal(new[] { Color.Wheat, Color.YellowGreen }, colors);
             AppFixture.Until(() => Played.Contains("mms://127.0.0.1:2222"));
+            // 停止 closes the player
+            Process player = app.Get<Process>("extProcess");
+            app.Click("StopMenuItem");
+            AppFixture.Until(() => player.HasExited);
 
             // キャンセル plays nothing; 一番上のURLを再生 plays the first OK line
             app.Dialog<SelectPlayURLDialog>(() => app.Get<ToolStripMenuItem>("PlayMenuItem").PerformClick(), d => AppFixture.Field<Button>(d, "Can_BTN").PerformClick());
@@ -40,8 +45,7 @@ namespace StatusChecker.Tests
             AppFixture.Until(() => Played.Contains("mms://127.0.0.1:1111"));
             Assert.Equal(new[] { "mms://127.0.0.1:2222", "mms://127.0.0.1:1111" }, Played.Trim().Split('\n'));
 
-            // 停止 closes the player
-            Process player = app.Get<Process>("extProcess");
+            player = app.Get<Process>("extProcess");
             app.Click("StopMenuItem");
             AppFixture.Until(() => player.HasExited);
             app.Do(() => Front.PlayerPath = "");
