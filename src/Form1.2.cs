@@ -1853,8 +1853,8 @@ namespace StatusChecker
             this.TaskTrayIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("TaskTrayIcon.Icon")));
             this.TaskTrayIcon.Text = "notifyIcon1";
             this.TaskTrayIcon.Visible = true;
-            this.TaskTrayIcon.Click += new System.EventHandler(this.TaskTrayIcon_Click);
-            this.TaskTrayIcon.DoubleClick += new System.EventHandler(this.TaskTrayIcon_Click);
+            this.TaskTrayIcon.MouseClick += new System.Windows.Forms.MouseEventHandler(this.TaskTrayIcon_Click);
+            this.TaskTrayIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.TaskTrayIcon_Click);
             this.TaskTrayIcon.MouseMove += new System.Windows.Forms.MouseEventHandler(this.TaskTrayIcon_MouseMove);
             // contextMenuStrip1
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {

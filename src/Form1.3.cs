@@ -45,13 +45,8 @@ namespace StatusChecker
                     IpcClientChannel channel = new IpcClientChannel();
                     ChannelServices.RegisterChannel(channel, Type.GetType("Mono.Runtime") == null);
                     RemoteMessage remoteMessage = (RemoteMessage)Activator.GetObject(typeof(RemoteMessage), "ipc://remote/message");
-                    // The arguments are joined with no separator here, while the first-launch path
-                    // further down joins them with spaces.
-                    string msg = "";
-                    foreach (string str in argv)
-                    {
-                        msg += str;
-                    }
+                    // The arguments are joined with line breaks, one URL a line of the list.
+                    string msg = string.Join("\r\n", argv);
                     remoteMessage.Call(msg);
                     // Exit after handing the input over, so the second copy never builds its own
                     // window.
@@ -75,8 +70,18 @@ namespace StatusChecker
                     remoteMessage.eventCall += new RemoteMessage.CallHandler(RecvMsg);
                     RemotingServices.Marshal(remoteMessage, "message", typeof(RemoteMessage));
 
-                    //GUI初期化
+                    //GUI初期化 (InitializeComponent の Resize が Front.WindowW/H を上書きするので先に控える)
+                    Size windowSize = new Size(Front.WindowW, Front.WindowH);
                     InitializeComponent();
+                    //Mono の TextBox が持つ既定の ContextMenu を外し、MainRClick を出す (Windows では元から null)
+                    URLlist.ContextMenu = URLlist1.ContextMenu = URLlist2.ContextMenu = URLlist3.ContextMenu = URLlist4.ContextMenu = URLlist5.ContextMenu = null;
+                    //ShortcutKeys を持った項目として追加しなおす (Mono は追加時にだけショートカットを登録する)
+                    ToolStripItem[] rclickItems = new ToolStripItem[MainRClick.Items.Count];
+                    MainRClick.Items.CopyTo(rclickItems, 0);
+                    MainRClick.Items.Clear();
+                    MainRClick.Items.AddRange(rclickItems);
+                    //Mono の NotifyIcon(IContainer) はコンテナに入らず、終了時に破棄されないので入れる (Windows では入っていて何もしない)
+                    components.Add(TaskTrayIcon);
                     //マウスホイール操作付加
                     tabControl1.MouseWheel += tabControl1_MouseWheel;
                     //サブタブ初期化
@@ -96,7 +101,7 @@ namespace StatusChecker
                     timer1.Interval = 1000;
                     timer1.Start();
                     //コピペ監視
-                    CanselBTN.Enabled = false;
+                    CanselBTN.Enabled = CanselBTN1.Enabled = CanselBTN2.Enabled = CanselBTN3.Enabled = CanselBTN4.Enabled = CanselBTN5.Enabled = false;
                     // Clipboard polling runs for the life of the form. IsBackground keeps it from
                     // holding the process open after the window closes.
                     Thread rf = new Thread(new ThreadStart(RecvCopy));
@@ -145,11 +150,11 @@ namespace StatusChecker
                     }
                     Location = new Point(Front.WindowX, Front.WindowY);
                     //最小化起動、窓サイズ変更の表示問題の修正
-                    if (Front.WindowH >= MinimumSize.Height)
+                    if (windowSize.Height >= MinimumSize.Height)
                     {
-                        if (Front.WindowW >= MinimumSize.Width)
+                        if (windowSize.Width >= MinimumSize.Width)
                         {
-                            Size = new Size(Front.WindowW, Front.WindowH);
+                            Size = windowSize;
                         }
                     }
                     //初期化の直後に呼ぶと、時々不具合が起きる
@@ -168,15 +173,12 @@ namespace StatusChecker
                 StartingFlag = true;
                 try
                 {
-                    // The arguments are joined with trailing spaces. The check is deferred to
+                    // The arguments are joined with line breaks. The check is deferred to
                     // Application.Idle so it starts only after the form has finished loading and
                     // is pumping messages.
                     if (argv.Length > 0)
                     {
-                        foreach (string str in argv)
-                        {
-                            StartingURL += str + " ";
-                        }
+                        StartingURL = string.Join("\r\n", argv);
                         StatusLabel1.Text = "開始待機中";
                         Application.Idle += new EventHandler(Application_Idle);
                     }
@@ -272,7 +274,7 @@ namespace StatusChecker
 
             // Entries are filled in only when the list is empty, one per slot of Capacity. The
             // list must be created with a capacity covering every tab index, because LoadGui
-            // indexes it by SelectedIndex.
+            // indexes it by the selected tab number.
             if (Front.SpInfoOut.Count == 0)
             {
                 for (int i = 0; i < Front.SpInfoOut.Capacity; i++)
@@ -510,7 +512,7 @@ namespace StatusChecker
         void LoadGui()
         {
             //読み込むチャンネルは左からするとタイミングがあるのでタブがある方から
-            SPInfoMenuItem.Checked = Front.SpInfoOut[tabControl1.SelectedIndex].Bitrate;
+            SPInfoMenuItem.Checked = Front.SpInfoOut[GetTabSelectedNum()].Bitrate;
             XonCheck.Checked = Front.X_Server[0];
             URLSaveCheck.CheckState = Front.URIsave[0];
             InfoConnection.Checked = Front.Conneciton_Info[0];
@@ -552,7 +554,7 @@ namespace StatusChecker
                 ite = null;
             }
             // Marks the current tab's saved IP in the menu, or falls back to the first IP entry.
-            MenuLocalIPSet(Front.LocalIP[tabControl1.SelectedIndex]);
+            MenuLocalIPSet(Front.LocalIP[GetTabSelectedNum()]);
         
 
             Setting();
@@ -608,7 +610,7 @@ namespace StatusChecker
                 {
                     ips = true;
                     tsip.Checked = true;
-                    Front.LocalIP[tabControl1.SelectedIndex] = tsip.Text;
+                    Front.LocalIP[GetTabSelectedNum()] = tsip.Text;
                 }
                 tsip = null;
             }
@@ -617,7 +619,7 @@ namespace StatusChecker
             if (ips == false)
             {
                 tsip = (ToolStripMenuItem)LocalIPSetStripMenuItem.DropDownItems[2];
-                Front.LocalIP[tabControl1.SelectedIndex] = tsip.Text;
+                Front.LocalIP[GetTabSelectedNum()] = tsip.Text;
                 tsip.Checked = true;
             }
         }

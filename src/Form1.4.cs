@@ -755,9 +755,9 @@ namespace StatusChecker
 				for(int i=0;i<16;i++)wmvheader += block[cid + i].ToString("X2");
 				if(Front.ASF_GUID.ContainsKey(wmvheader) && Front.ASF_GUID[wmvheader].Equals("ASF_Header_Object"))
 				{
-					// The object size is a little-endian 32-bit value at offset 24. The child
-					// objects start 30 bytes in: 16 bytes of GUID, 8 of size, 4 of object count
-					// and 2 reserved bytes.
+					// The number of child objects is a little-endian 32-bit value at offset 24.
+					// The child objects start 30 bytes in: 16 bytes of GUID, 8 of size, 4 of
+					// object count and 2 reserved bytes.
 					headersize = (block[cid + 24 + 3] << 24) | (block[cid + 24 + 2] << 16) | (block[cid + 24 + 1] << 8) | block[cid + 24];
 					
 					//ヘッダオブジェクトを検出したので、ファイルプロパティ・ストリームプロパティ・ストリームビットレートオブジェクトなどを探す
@@ -823,6 +823,8 @@ namespace StatusChecker
 									sumexproc += exprocsize;
 									cid += exprocsize;
 								}
+								// 拡張ヘッダの先頭に戻し、下の共通処理で拡張ヘッダ自身を飛ばす
+								cid -= 46 + sumexproc;
 							}
 							else if(Front.ASF_GUID[wmvheader].Equals("ASF_File_Properties_Object"))
 							{
@@ -1107,11 +1109,11 @@ namespace StatusChecker
 		private void tabControl1_TabIndexChanged(object sender, System.EventArgs e)
 		{
 			//このウィンドウメニューに追加する
-			if(tabControl1.SelectedIndex>=0 && tabControl1.SelectedIndex<6)
+			if(GetTabSelectedNum()>=0 && GetTabSelectedNum()<6)
 			{
-				MenuLocalIPSet(Front.LocalIP[tabControl1.SelectedIndex]);
-				this.SPInfoMenuItem.Checked = Front.SpInfoOut[tabControl1.SelectedIndex].Bitrate;
-				this.TitleInfoMenuItem2.Checked = Front.SpInfoOut[tabControl1.SelectedIndex].TitleInfo;
+				MenuLocalIPSet(Front.LocalIP[GetTabSelectedNum()]);
+				this.SPInfoMenuItem.Checked = Front.SpInfoOut[GetTabSelectedNum()].Bitrate;
+				this.TitleInfoMenuItem2.Checked = Front.SpInfoOut[GetTabSelectedNum()].TitleInfo;
 				tabControl1.Focus();		//再チェックした場合URL入力ボックスにフォーカスが行ってしまうのを防止
 			}
 			Front.SetSave();

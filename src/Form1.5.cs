@@ -441,8 +441,8 @@ namespace StatusChecker
         /// <summary>タスクトレイの復帰動作。</summary>
         private void TaskTrayIcon_Click(object sender, System.EventArgs e)
         {
-            // The cast assumes the tray icon raises Click with mouse arguments. Only a left click
-            // restores the window.
+            // MouseClick and MouseDoubleClick carry mouse arguments on .NET and Mono alike. Only a
+            // left click restores the window.
             MouseEventArgs me = (MouseEventArgs)e;
             if (me.Button == MouseButtons.Left)
                 ExitTaskTray();
@@ -573,7 +573,7 @@ namespace StatusChecker
 
         private void PlayContextMenu_Click(object sender, EventArgs e)
         {
-            Play(tabControl1.SelectedIndex);
+            Play(GetTabSelectedNum());
         }
 
         private void SaveContextMenu_Click(object sender, EventArgs e)
@@ -583,7 +583,7 @@ namespace StatusChecker
                 try
                 {
                     StreamWriter sw = new StreamWriter(saveFileDialog1.FileName, false, Encoding.Default);
-                    switch (tabControl1.SelectedIndex)
+                    switch (GetTabSelectedNum())
                     {
                         case 0:
                             sw.Write(URLlist.Text);
@@ -729,9 +729,20 @@ namespace StatusChecker
             return GetTabSelectedBox().Text;
         }
 
+        /// <summary>
+        /// 選択中のタブのタブ番号 (0:メイン、1～5:サブ1～サブ5、選択なし:-1)。非表示のタブは
+        /// tabControl1 から外れて SelectedIndex がずれるので、ページの Tag から求める。
+        /// </summary>
+        private int GetTabSelectedNum()
+        {
+            TabPage page = tabControl1.SelectedTab;
+            if (page == null) return -1;
+            return page.Tag == null ? 0 : int.Parse(page.Tag.ToString());
+        }
+
         private TextBox GetTabSelectedBox()
         {
-            switch (tabControl1.SelectedIndex)
+            switch (GetTabSelectedNum())
             {
                 case 0:
                     return URLlist;
@@ -761,7 +772,7 @@ namespace StatusChecker
         /// </summary>
         private void CopyMenuItem_Click(object sender, EventArgs e)
         {
-            URLlist.Copy();
+            CopyBTN_Click(null, EventArgs.Empty);
         }
 
         private void PasteCheckMenuItem_Click(object sender, EventArgs e)
@@ -778,7 +789,7 @@ namespace StatusChecker
 
         private void PlayMenuItem_Click(object sender, EventArgs e)
         {
-            Play(tabControl1.SelectedIndex);
+            Play(GetTabSelectedNum());
         }
 
         private void StopMenuItem_Click(object sender, EventArgs e)
@@ -978,7 +989,7 @@ namespace StatusChecker
                 try
                 {
                     StreamReader sr = new StreamReader(openFileDialog1.FileName, Encoding.Default);
-                    switch (tabControl1.SelectedIndex)
+                    switch (GetTabSelectedNum())
                     {
                         case 0:
                             URLlist.Text = sr.ReadToEnd();
@@ -1096,18 +1107,17 @@ namespace StatusChecker
                     ts.Text = str;
                     ts.Click += new EventHandler(CheckLocalIPMenu);
                     LocalIPSetStripMenuItem.DropDownItems.Add(ts);
-                    // This re-marks the current tab's local IP after each item is added, so the
-                    // last call reflects the full list.
-                    MenuLocalIPSet(Front.LocalIP[tabControl1.SelectedIndex]);
                 }
             }
+            // The current tab's local IP is marked once the full list is in the menu.
+            MenuLocalIPSet(Front.LocalIP[GetTabSelectedNum()]);
         }
 
         private void 元に戻すToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
-                switch (tabControl1.SelectedIndex)
+                switch (GetTabSelectedNum())
                 {
                     case 0:
                         URLlist.Undo();
@@ -1144,7 +1154,7 @@ namespace StatusChecker
         {
             try
             {
-                switch (tabControl1.SelectedIndex)
+                switch (GetTabSelectedNum())
                 {
                     case 0:
                         URLlist.Cut();
@@ -1181,7 +1191,7 @@ namespace StatusChecker
         {
             try
             {
-                switch (tabControl1.SelectedIndex)
+                switch (GetTabSelectedNum())
                 {
                     case 0:
                         URLlist.Paste();
@@ -1218,7 +1228,7 @@ namespace StatusChecker
         {
             try
             {
-                switch (tabControl1.SelectedIndex)
+                switch (GetTabSelectedNum())
                 {
                     case 0:
                         URLlist.Copy();
@@ -1253,7 +1263,7 @@ namespace StatusChecker
         }
         private TextBox SelectedURLList()
         {
-            switch (tabControl1.SelectedIndex)
+            switch (GetTabSelectedNum())
             {
                 case 0:
                     return URLlist;
@@ -1292,7 +1302,7 @@ namespace StatusChecker
         {
             try
             {
-                switch (tabControl1.SelectedIndex)
+                switch (GetTabSelectedNum())
                 {
                     case 0:
                         {
@@ -1365,7 +1375,7 @@ namespace StatusChecker
                 ToolStripMenuItem tsm = (ToolStripMenuItem)sender;
 
                 // The menu item's own text is inserted at the caret, replacing any selection.
-                SetSalt(tabControl1.SelectedIndex, tsm.Text);
+                SetSalt(GetTabSelectedNum(), tsm.Text);
             }
             catch { }
         }
@@ -1418,7 +1428,7 @@ namespace StatusChecker
             // line.
             if (e.KeyCode == Keys.Return && e.Shift)
             {
-                switch (tabControl1.SelectedIndex)
+                switch (GetTabSelectedNum())
                 {
                     case 0:
                         {

@@ -80,6 +80,8 @@ namespace StatusChecker
                 // Layout is suspended so that clearing and re-adding the pages does not lay out
                 // the control once per page.
                 this._tabControl.SuspendLayout();
+                // ページ内にフォーカスがあると Mono の TabPages.Clear が例外を出すので、先にタブへ移す
+                this._tabControl.Focus();
                 this._tabControl.TabPages.Clear();
                 for (int i = 0; i < this._tabPageInfos.Length; i++)
                 {
@@ -116,8 +118,8 @@ namespace StatusChecker
                 // The menu item's current check state is inverted and stored for the selected tab,
                 // then read back into the check state. An out-of-range tab index is swallowed, and
                 // the menu is left as it was.
-                Front.SpInfoOut[tabControl1.SelectedIndex].Bitrate = !SPInfoMenuItem.Checked;
-                SPInfoMenuItem.Checked = Front.SpInfoOut[tabControl1.SelectedIndex].Bitrate;
+                Front.SpInfoOut[GetTabSelectedNum()].Bitrate = !SPInfoMenuItem.Checked;
+                SPInfoMenuItem.Checked = Front.SpInfoOut[GetTabSelectedNum()].Bitrate;
             }
             catch { }
         }
@@ -241,8 +243,8 @@ namespace StatusChecker
         {
             try
             {
-                Front.SpInfoOut[tabControl1.SelectedIndex].TitleInfo = !TitleInfoMenuItem2.Checked;
-                TitleInfoMenuItem2.Checked = Front.SpInfoOut[tabControl1.SelectedIndex].TitleInfo;
+                Front.SpInfoOut[GetTabSelectedNum()].TitleInfo = !TitleInfoMenuItem2.Checked;
+                TitleInfoMenuItem2.Checked = Front.SpInfoOut[GetTabSelectedNum()].TitleInfo;
             }
             catch { }
         }
@@ -608,9 +610,10 @@ namespace StatusChecker
                 Front.EndSecond = 0;
                 if (Front.AutoCopy)
                 {
-                    // When auto-copy is on, this runs the copy button's handler as if the user had
-                    // clicked it.
-                    progress.owner.CopyBTN_Click(null, EventArgs.Empty);
+                    // When auto-copy is on, this runs the checked tab's copy button handler as if
+                    // the user had clicked it.
+                    Form1 f = progress.owner;
+                    new EventHandler[] { f.CopyBTN_Click, f.CopyBTN1_Click, f.CopyBTN2_Click, f.CopyBTN3_Click, f.CopyBTN4_Click, f.CopyBTN5_Click }[TabNum](null, EventArgs.Empty);
                 }
             }
         }

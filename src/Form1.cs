@@ -74,8 +74,8 @@ namespace StatusChecker
 		private System.Windows.Forms.CheckBox InfoConnection;
 		private System.Windows.Forms.Button ClearBTN;
 		/// <summary>
-		/// Click and DoubleClick both go to TaskTrayIcon_Click, so a double-click runs that handler
-		/// more than once.
+		/// MouseClick and MouseDoubleClick both go to TaskTrayIcon_Click, so a double-click runs that
+		/// handler more than once.
 		/// </summary>
 		private System.Windows.Forms.NotifyIcon TaskTrayIcon;
 		private System.Windows.Forms.Button ExitBTN;

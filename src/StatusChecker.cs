@@ -374,8 +374,7 @@ namespace StatusChecker
 
             string fileName = Application.StartupPath + "/settingFile.dat";
 
-            // A missing or unreadable file, or a bad cast below, lands in the empty catch. The
-            // color defaults further down are then skipped, and the colors stay Color.Empty.
+            // A missing or unreadable file, or a bad cast below, lands in the empty catch.
             try
             {
                 FileStream sr = new FileStream(fileName, FileMode.Open);
@@ -419,15 +418,15 @@ namespace StatusChecker
                         Front.ErrorSelectPlayColor = (Color)ent.Value;
 
                 }
-
-                // An unset static Color is Color.Empty, so a dat file without colors gets Wheat
-                // and YellowGreen.
-                if (Front.OKSelectPlayColor.IsEmpty)
-                    Front.OKSelectPlayColor = Color.Wheat;
-                if (Front.ErrorSelectPlayColor.IsEmpty)
-                    Front.ErrorSelectPlayColor = Color.YellowGreen;
             }
             catch { };
+
+            // An unset static Color is Color.Empty, so a missing dat file or one without colors
+            // gets Wheat and YellowGreen.
+            if (Front.OKSelectPlayColor.IsEmpty)
+                Front.OKSelectPlayColor = Color.Wheat;
+            if (Front.ErrorSelectPlayColor.IsEmpty)
+                Front.ErrorSelectPlayColor = Color.YellowGreen;
         }
 
         /// <summary>

@@ -73,10 +73,9 @@ def build_asf_header(a):
         "<QQIIIIIIIIHHQHH", 0, 0, a.video, a.buffer, a.buffer, a.video, a.buffer, a.buffer,
         0, 0, 2, 0, 10000000 // a.fps, 0, 0))
     header_ext = asf_object(G["header_ext"], RESERVED_1 + struct.pack("<HI", 6, len(esp)) + esp)
-    # CheckWMVHeader walks as many objects as the count at +24 and, after the Header
-    # Extension, also skips the next object by reading its size; so the Header Extension
-    # goes last and the 50-byte Data Object header follows, as in a real $H frame.
-    children = [file_props, audio, video, bitrates, content, header_ext]
+    # Encoders put the Header Extension early; the 50-byte Data Object header follows the
+    # Header Object, as in a real $H frame.
+    children = [file_props, header_ext, video, audio, bitrates, content]
     body = b"".join(children)
     # Header Object: size at +16, number of child objects at +24, reserved bytes 1 and 2.
     header = G["header"] + struct.pack("<QIBB", 30 + len(body), len(children), 1, 2) + body

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -31,17 +32,26 @@ namespace StatusChecker.Tests
         /// <summary>The file that the player stand-in appends its arguments to.</summary>
         public readonly string Log = Path.Combine(Path.GetTempPath(), "statuschecker-test-" + Guid.NewGuid().ToString("N"));
 
+        /// <summary>The URLs given at start (J1): a relay stand-in and a closed port.</summary>
+        public readonly string[] StartUrls;
+
+        /// <summary>Each tab's 中止 as the constructor left it, before the check of the start URLs.</summary>
+        public bool[] CancelAtStart;
+
         public AppFixture()
         {
             Environment.SetEnvironmentVariable("PLAYER_LOG", Log);
             // J1: the settings and list that the form must pick up at start
             File.Delete(Path.Combine(Dir, "settingFile.dat"));
             File.WriteAllText(Path.Combine(Dir, "settingFile.ini"),
-                "[OPT]\nON_TRAY=1\nAUTO_SAVE=1\nVERSION_CHECK=0\nENDED_MSG=0\n[GUI]\nSAVE_WINDOWPOS_X=40\nSAVE_WINDOWPOS_Y=30\n");
+                "[OPT]\nON_TRAY=1\nAUTO_SAVE=1\nVERSION_CHECK=0\nENDED_MSG=0\n[GUI]\nSAVE_WINDOWPOS_X=40\nSAVE_WINDOWPOS_Y=30\nSAVE_WINDOWSIZE_W=600\nSAVE_WINDOWSIZE_H=500\n");
             File.WriteAllText(Path.Combine(Dir, "main.txt"), "saved main list", Encoding.Default);
+            File.WriteAllText(Path.Combine(Dir, "sub1.txt"), "saved sub list", Encoding.Default);
+            StartUrls = new[] { "http://127.0.0.1:" + Relay() + "/", "http://127.0.0.1:" + FreePort() + "/" };
             Thread ui = new Thread(() =>
             {
-                Form = new Form1(new string[0]);
+                Form = new Form1(StartUrls);
+                CancelAtStart = new[] { "CanselBTN", "CanselBTN1", "CanselBTN2", "CanselBTN3", "CanselBTN4", "CanselBTN5" }.Select(b => Get<Button>(b).Enabled).ToArray();
                 Application.Run(Form);
             });
             ui.SetApartmentState(ApartmentState.STA);
@@ -50,6 +60,7 @@ namespace StatusChecker.Tests
             Until(() => Form != null && Form.IsHandleCreated, 30000);
             // the check buttons come back after SetEndTime seconds; two keep the tests short
             Do(() => Front.SetEndTime = 2);
+            UntilUi(() => Get<ToolStripStatusLabel>("TimeLabel1").Text.Contains("url checked"), 30000);
         }
 
         public void Do(Action a) { Form.Invoke(a); }
@@ -76,6 +87,29 @@ namespace StatusChecker.Tests
                 if (c is ToolStripItem) ((ToolStripItem)c).PerformClick();
                 else ((Button)c).PerformClick();
             });
+        }
+
+        /// <summary>Runs xdotool: a user's mouse and keys on the test's display.</summary>
+        public static void XDo(string args)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
+                p.WaitForExit();
+            Thread.Sleep(300);
+        }
+
+        /// <summary>Clicks button (1 left, 2 middle, 3 right, 4 wheel up) count times on a control, by default in its middle.</summary>
+        public void ClickAt(Control c, int button, Point? at = null, int count = 1)
+        {
+            Point p = Do(() => c.PointToScreen(at ?? new Point(c.Width / 2, c.Height / 2)));
+            XDo("mousemove " + p.X + " " + p.Y + " click --repeat " + count + " " + button);
+        }
+
+        /// <summary>Clicks a menu item once its menu is shown.</summary>
+        public void ClickItem(ToolStripItem item)
+        {
+            UntilUi(() => item.Owner != null && item.Owner.Visible);
+            Rectangle r = Do(() => item.Bounds);
+            ClickAt(Do(() => item.Owner), 1, new Point(r.X + r.Width / 2, r.Y + r.Height / 2));
         }
 
         public static void Until(Func<bool> condition, int ms = 20000)
@@ -164,6 +198,12 @@ namespace StatusChecker.Tests
             servers.Add(Process.Start(new ProcessStartInfo("python3", "-m http.server " + port + " --bind 127.0.0.1 --directory " + dir) { UseShellExecute = false, RedirectStandardError = true }));
             Until(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch { return false; } });
             return port;
+        }
+
+        /// <summary>Starts a program that the tests need, such as a system tray, for the rest of the run.</summary>
+        public void Start(string file, string args)
+        {
+            servers.Add(Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false }));
         }
 
         /// <summary>Starts the relay server stand-in and returns its port.</summary>

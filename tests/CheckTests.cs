@@ -39,6 +39,14 @@ namespace StatusChecker.Tests
             app.Do(() => app.Get<CheckBox>(name).Checked = on);
         }
 
+        /// <summary>Sets a check item of the list's right-click menu through that menu.</summary>
+        void MenuCheck(string item, bool on)
+        {
+            if (app.Do(() => app.Get<ToolStripMenuItem>(item).Checked) != on)
+                ListMenu(Main, item);
+            Assert.Equal(on, app.Do(() => app.Get<ToolStripMenuItem>(item).Checked));
+        }
+
         [Fact]
         public void J02_CheckReplacesEachLineWithItsStatus()
         {
@@ -47,7 +55,7 @@ namespace StatusChecker.Tests
             int closed = AppFixture.FreePort();
             SetBox("XonCheck", true);
             SetBox("InfoConnection", true);
-            app.Do(() => { Front.SpInfoOut[0].Bitrate = true; Front.IsCustmize = false; });
+            MenuCheck("SPInfoMenuItem", true);
 
             string[] lines = CheckMain("http://127.0.0.1:" + ok + "/\r\nhttp://127.0.0.1:" + busy + "/\r\nhttp://127.0.0.1:" + closed + "/\r\nplain text");
 
@@ -104,30 +112,30 @@ namespace StatusChecker.Tests
             SetBox("XonCheck", false);
             app.Do(() =>
             {
-                Front.SpInfoOut[0].Bitrate = Front.SpInfoOut[0].TitleInfo = true;
-                app.Get<ToolStripMenuItem>("SPInfoMenuItem").Checked = app.Get<ToolStripMenuItem>("TitleInfoMenuItem2").Checked = true;
                 Front.IsCustmize = true;
                 Front.MacroString = "{$source} {$result} {$title}{$1 {$x-server}1$}{$2 {$bitrate}2$}";
             });
             try
             {
                 // 配信情報の表示 off; seven lines go through the five worker threads
-                app.Click("SPInfoMenuItem");
+                MenuCheck("SPInfoMenuItem", false);
+                MenuCheck("TitleInfoMenuItem2", true);
                 string url = "http://127.0.0.1:" + ok + "/";
                 string[] lines = CheckMain(string.Join("\r\n", Enumerable.Repeat(url, 7)));
                 for (int i = 0; i < 7; i++)
                     Assert.Equal(url + " OK Live", lines[i]);
 
                 app.UntilUi(() => app.Get<Button>("CheckStartBTN").Enabled);
-                app.Click("SPInfoMenuItem");
-                app.Click("TitleInfoMenuItem2");
+                MenuCheck("SPInfoMenuItem", true);
+                MenuCheck("TitleInfoMenuItem2", false);
                 SetBox("XonCheck", true);
                 lines = CheckMain(url);
                 Assert.Equal(url + " OK  Relay/1.0 312.50Kbps", lines[0]);
+                MenuCheck("TitleInfoMenuItem2", true);
             }
             finally
             {
-                app.Do(() => { Front.IsCustmize = false; Front.SpInfoOut[0].TitleInfo = true; });
+                app.Do(() => Front.IsCustmize = false);
             }
         }
 

@@ -21,7 +21,7 @@ namespace StatusChecker.Tests
         [Fact]
         public void J10_PlayChosenAddress()
         {
-            app.Do(() => { Front.PlayerPath = AppFixture.Repo("stubs/player.sh"); Front.OKSelectPlayColor = Color.Wheat; Front.ErrorSelectPlayColor = Color.YellowGreen; });
+            app.Do(() => Front.PlayerPath = AppFixture.Repo("stubs/player.sh"));
             MainText = "http://127.0.0.1:1111/ || OK\r\nhttp://127.0.0.1:2222/  || 接続エラー(TimeOut)\r\ntext";
             IAsyncResult ar = app.Form.BeginInvoke(new Action(() => app.Get<ToolStripMenuItem>("PlayContextMenu").PerformClick()));
             SelectPlayURLDialog dialog = app.WaitForm<SelectPlayURLDialog>();
@@ -32,6 +32,7 @@ namespace StatusChecker.Tests
             Assert.Equal("アイテムが選択されていません。", app.AnswerMessageBox(DialogResult.OK));
             app.Do(() => { view.Items[1].Selected = true; AppFixture.Field<Button>(dialog, "OK_BTN").PerformClick(); });
             app.Form.EndInvoke(ar);
+            // a first start (no settingFile.dat) colours them Wheat and YellowGreen
             Assert.Equal(new[] { Color.Wheat, Color.YellowGreen }, colors);
             AppFixture.Until(() => Played.Contains("mms://127.0.0.1:2222"));
             // 停止 closes the player
@@ -77,6 +78,11 @@ namespace StatusChecker.Tests
             Assert.Contains("LOCAL_IP0=192.168.0.10", Ini);
             app.Do(() => app.Get<TabControl>("tabControl1").SelectedIndex = 0);
             app.Do(() => ips[1].PerformClick());
+
+            // キャンセル keeps the tab's address and its mark
+            app.Dialog<Form2>(() => app.Get<ToolStripMenuItem>("AddLocalIPMenuItem").PerformClick(), d => AppFixture.Field<Button>(d, "Can_BTN").PerformClick());
+            Assert.Equal("127.0.0.1", Front.LocalIP[0]);
+            Assert.True(app.Do(() => ((ToolStripMenuItem)menu.DropDownItems[3]).Checked));
         }
 
         [Fact]
@@ -119,11 +125,15 @@ namespace StatusChecker.Tests
                     Assert.Equal("{$source} {$result}", ((Dictionary<string, string>)((Hashtable)new BinaryFormatter().Deserialize(fs))["MacroPresetString"])["short"]);
                 Assert.True(app.Do(() => app.Form.TopMost));
 
-                // they take effect: the macro, the detailed error text and the copy after the check
+                // they take effect: the macro, the detailed error text and the copy of the checked tab after the check
                 int closed = AppFixture.FreePort();
-                string[] lines = CheckMain("http://127.0.0.1:" + closed + "/");
-                Assert.StartsWith("http://127.0.0.1:" + closed + "/ 接続エラー(TimeOut:", lines[0]);
-                Assert.Equal(MainText, app.Do(() => Clipboard.GetText()));
+                TextBox sub = app.Get<TextBox>("URLlist1");
+                app.Do(() => { sub.Text = "http://127.0.0.1:" + closed + "/"; app.Get<ToolStripStatusLabel>("TimeLabel1").Text = ""; });
+                app.Do(() => app.Get<TabControl>("tabControl1").SelectedIndex = 1);
+                app.Click("CheckStartBTN1");
+                app.UntilUi(() => app.Get<ToolStripStatusLabel>("TimeLabel1").Text.Contains("url checked"));
+                Assert.StartsWith("http://127.0.0.1:" + closed + "/ 接続エラー(TimeOut:", app.Do(() => sub.Lines[0]));
+                Assert.Equal(app.Do(() => sub.Text), app.Do(() => Clipboard.GetText()));
 
                 // a preset can be deleted
                 IAsyncResult again = app.Form.BeginInvoke(new Action(() => app.Get<ToolStripMenuItem>("OptionMenuItem").PerformClick()));

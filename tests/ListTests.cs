@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -17,6 +18,22 @@ namespace StatusChecker.Tests
         {
             get { return app.Do(() => Main.Text); }
             set { app.Do(() => Main.Text = value); }
+        }
+
+        /// <summary>Right-clicks a list as a user does and clicks the items of its menu in turn (a submenu's parent first).</summary>
+        void ListMenu(TextBox list, params string[] items)
+        {
+            app.ClickAt(list, 3);
+            foreach (string item in items)
+                app.ClickItem(app.Get<ToolStripItem>(item));
+        }
+
+        /// <summary>Clicks into a list and presses keys there, as a user does.</summary>
+        void KeysIn(TextBox list, int caret, string keys)
+        {
+            app.ClickAt(list, 1);
+            app.Do(() => list.Select(caret, 0));
+            AppFixture.XDo("key " + keys);
         }
 
         [Fact]
@@ -37,28 +54,35 @@ namespace StatusChecker.Tests
             Assert.Equal("", MainText);
             app.Click("PastBTN");
             Assert.Equal("copied list", MainText);
+            // the tray menu's コピー copies the whole main list
+            app.Do(() => Clipboard.SetText("other"));
+            app.Click("CopyMenuItem");
+            Assert.Equal("copied list", app.Do(() => Clipboard.GetText()));
         }
 
         [Fact]
         public void J06_EditMenu()
         {
             MainText = "one\r\ntwo\r\nthree";
-            // 一行削除 blanks the line that holds the caret, through the user32 stand-in
-            app.Do(() => Main.Select(6, 0));
-            app.Click("toolStripMenuItem1");
+            // 一行削除 (Ctrl+D) blanks the line that holds the caret, through the user32 stand-in
+            KeysIn(Main, 6, "ctrl+d");
             Assert.Equal(new[] { "one", "", "three" }, app.Do(() => Main.Lines));
 
             app.Do(() => Main.Select(0, 3));
-            app.Click("切り取りToolStripMenuItem");
+            ListMenu(Main, "切り取りToolStripMenuItem");
             Assert.Equal("one", app.Do(() => Clipboard.GetText()));
             Assert.StartsWith("\n", MainText.Replace("\r", ""));
-            app.Click("すべて選択AToolStripMenuItem");
-            app.Click("コピーToolStripMenuItem");
+            ListMenu(Main, "すべて選択AToolStripMenuItem");
+            ListMenu(Main, "コピーToolStripMenuItem");
             Assert.Equal(MainText, app.Do(() => Clipboard.GetText()));
-            app.Click("削除DToolStripMenuItem");
+            ListMenu(Main, "削除DToolStripMenuItem");
             Assert.Equal("", MainText);
-            app.Click("貼り付けPToolStripMenuItem");
+            ListMenu(Main, "貼り付けPToolStripMenuItem");
             Assert.Equal(new[] { "", "", "three" }, app.Do(() => Main.Lines));
+            MainText = "a\r\nb\r\nc";
+            app.Do(() => Main.Select(3, 0));
+            ListMenu(Main, "toolStripMenuItem1");
+            Assert.Equal(new[] { "a", "", "c" }, app.Do(() => Main.Lines));
         }
 
         [Fact]
@@ -69,32 +93,36 @@ namespace StatusChecker.Tests
             ToolStripMenuItem first = items().First();
             MainText = "ab";
             app.Do(() => Main.Select(1, 0));
-            app.Do(() => first.PerformClick());
+            ListMenu(Main, "SibInsertMenuItem");
+            app.ClickItem(first);
             Assert.Equal("a" + first.Text + "b", MainText);
 
-            // カスタマイズ: edit the first shortcut, then OK
-            IAsyncResult customizing = app.Form.BeginInvoke(new Action(() => items().Last().PerformClick()));
+            // カスタマイズ: double-click the first shortcut, edit it, then OK
+            ListMenu(Main, "SibInsertMenuItem");
+            app.ClickItem(items().Last());
             SibCustomizeForm form = app.WaitForm<SibCustomizeForm>();
-            app.Dialog<SibCustomizeSetDialog>(() =>
-            {
-                ListView view = AppFixture.Field<ListView>(form, "SibView");
-                view.Items[0].Selected = true;
-                typeof(SibCustomizeForm).GetMethod("SibView_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { view, EventArgs.Empty });
-            }, set =>
+            ListView view = AppFixture.Field<ListView>(form, "SibView");
+            Rectangle row = app.Do(() => view.Items[0].Bounds);
+            app.ClickAt(view, 1, new Point(row.X + 10, row.Y + row.Height / 2), 2);
+            SibCustomizeSetDialog set = app.WaitForm<SibCustomizeSetDialog>();
+            app.Do(() =>
             {
                 AppFixture.Field<TextBox>(set, "KeyTextBox1").Text = "★";
                 AppFixture.Field<CheckBox>(set, "CtrlCheck").Checked = true;
                 AppFixture.Field<CheckBox>(set, "AltCheck").Checked = true;
                 AppFixture.Field<CheckBox>(set, "ShiftCheck").Checked = false;
-                AppFixture.Field<ComboBox>(set, "KeycomboBox1").SelectedItem = "F9";
+                AppFixture.Field<ComboBox>(set, "KeycomboBox1").SelectedItem = "K";
                 AppFixture.Field<Button>(set, "OK_BTN").PerformClick();
             });
             app.Do(() => AppFixture.Field<Button>(form, "OK_BTN").PerformClick());
-            app.Form.EndInvoke(customizing);
+            app.UntilUi(() => items().First().Text == "★");
 
             ToolStripMenuItem edited = items().First();
-            Assert.Equal("★", edited.Text);
-            Assert.Equal(Keys.Control | Keys.Alt | Keys.F9, edited.ShortcutKeys);
+            Assert.Equal(Keys.Control | Keys.Alt | Keys.K, edited.ShortcutKeys);
+            // the rebuilt submenu's keys insert their symbols
+            MainText = "ab";
+            KeysIn(Main, 1, "ctrl+alt+k");
+            Assert.Equal("a★b", MainText);
             // saved in settingFile.dat with the next save (a tab switch saves)
             app.Do(() => app.Get<TabControl>("tabControl1").SelectedIndex = 1);
             app.Do(() => app.Get<TabControl>("tabControl1").SelectedIndex = 0);
@@ -103,7 +131,7 @@ namespace StatusChecker.Tests
                 Hashtable saved = (Hashtable)new BinaryFormatter().Deserialize(fs);
                 Sib sib = ((List<Sib>)saved["ShurtCutKeys"])[0];
                 Assert.Equal("★", sib.InsertKey);
-                Assert.Equal(Keys.Control | Keys.Alt | Keys.F9, sib.ShurtCutKey);
+                Assert.Equal(Keys.Control | Keys.Alt | Keys.K, sib.ShurtCutKey);
             }
         }
 
@@ -111,7 +139,7 @@ namespace StatusChecker.Tests
         public void J08_DuplicateUrlsRemoved()
         {
             MainText = "http://127.0.0.1:81/ a\r\nhttp://127.0.0.1:82/\r\nmms://127.0.0.1:81 b\r\ntext\r\ntext";
-            app.Click("重複URL削除ToolStripMenuItem");
+            KeysIn(Main, 0, "ctrl+q");
             Assert.Equal("http://127.0.0.1:81/ a\r\nhttp://127.0.0.1:82/\r\ntext\r\ntext", MainText.Replace("\n", "\r\n").Replace("\r\r", "\r"));
 
             // CONFRICT_CHECK removes them before each check
