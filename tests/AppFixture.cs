@@ -210,9 +210,7 @@ namespace StatusChecker.Tests
         public int Relay(params string[] args)
         {
             int port = FreePort();
-            Process p = Process.Start(new ProcessStartInfo("python3",
-                "\"" + Repo("stubs/relay_server.py") + "\" --port " + port + " " + string.Join(" ", args)) { UseShellExecute = false });
-            servers.Add(p);
+            Start("python3", "\"" + Repo("stubs/relay_server.py") + "\" --port " + port + " " + string.Join(" ", args));
             Until(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch { return false; } });
             return port;
         }

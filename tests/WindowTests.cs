@@ -33,6 +33,15 @@ namespace StatusChecker.Tests
             Assert.StartsWith(app.StartUrls[1] + "  || 接続エラー", lines[1]);
         }
 
+        /// <summary>Right-clicks the tab at a position of the strip and clicks タブを閉じる.</summary>
+        void CloseTab(int position)
+        {
+            TabControl tabs = app.Get<TabControl>("tabControl1");
+            Rectangle r = app.Do(() => tabs.GetTabRect(position));
+            app.ClickAt(tabs, 3, new Point(r.X + 5, r.Y + 5));
+            app.ClickItem(app.Get<ToolStripMenuItem>("タブを閉じるToolStripMenuItem"));
+        }
+
         [Fact]
         public void J15_SubTabs()
         {
@@ -49,9 +58,7 @@ namespace StatusChecker.Tests
             Assert.Equal(6, TabTexts.Length);
 
             // right-click サブ2, タブを閉じる
-            Rectangle r = app.Do(() => tabs.GetTabRect(2));
-            app.ClickAt(tabs, 3, new Point(r.X + 5, r.Y + 5));
-            app.ClickItem(app.Get<ToolStripMenuItem>("タブを閉じるToolStripMenuItem"));
+            CloseTab(2);
             Assert.Equal(new[] { "メイン", "サブ1", "サブ3", "サブ4", "サブ5" }, TabTexts);
             app.Click("SubTabAddMenuItem");
             app.Click("SubTabDelMenuItem");
@@ -73,9 +80,7 @@ namespace StatusChecker.Tests
             app.Do(() => { app.Get<TextBox>("URLlist2").Text = "two"; sub3.Text = "three\r\nlines"; });
             app.Click("SubTabAddMenuItem");
             // close サブ2, then use サブ3's menus
-            Rectangle r = app.Do(() => tabs.GetTabRect(2));
-            app.ClickAt(tabs, 3, new Point(r.X + 5, r.Y + 5));
-            app.ClickItem(app.Get<ToolStripMenuItem>("タブを閉じるToolStripMenuItem"));
+            CloseTab(2);
             try
             {
                 app.Do(() => tabs.SelectedTab = app.Get<TabPage>("tabPage3"));
