@@ -309,6 +309,9 @@ namespace StatusChecker
                 //一度クリアしてから追加しなおす（ダルー＞＜）
                 try
                 {
+                    // Mono keeps cleared items' shortcut keys registered; take them off first
+                    foreach (ToolStripItem old in SibInsertMenuItem.DropDownItems)
+                        if (old is ToolStripMenuItem) ((ToolStripMenuItem)old).ShortcutKeys = Keys.None;
                     SibInsertMenuItem.DropDownItems.Clear();
                     ToolStripSeparator sep = new ToolStripSeparator();
                     // The hidden separator at index 0 counts toward the modulo below. Count goes

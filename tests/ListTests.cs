@@ -123,6 +123,10 @@ namespace StatusChecker.Tests
             MainText = "ab";
             KeysIn(Main, 1, "ctrl+alt+k");
             Assert.Equal("a★b", MainText);
+            // the first row's old key (Ctrl+Shift+W) inserts nothing now
+            MainText = "ab";
+            KeysIn(Main, 1, "ctrl+shift+w");
+            Assert.Equal("ab", MainText);
             // saved in settingFile.dat with the next save (a tab switch saves)
             app.Do(() => app.Get<TabControl>("tabControl1").SelectedIndex = 1);
             app.Do(() => app.Get<TabControl>("tabControl1").SelectedIndex = 0);
