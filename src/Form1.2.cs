@@ -1910,7 +1910,7 @@ namespace StatusChecker
             this.EndMenuItem.Click += new System.EventHandler(this.EndMenuItem_Click);
             // saveFileDialog1
             this.saveFileDialog1.FileName = "表.txt";
-            this.saveFileDialog1.Filter = @"""テキストファイル (*.txt)|*.txt|すべてのファイル (*.*)|*.*""";
+            this.saveFileDialog1.Filter = "テキストファイル (*.txt)|*.txt|すべてのファイル (*.*)|*.*";
             this.saveFileDialog1.Title = "表の保存(個別タブ)";
             // SavefolderBrowserDialog
             this.SavefolderBrowserDialog.Description = "保存するフォルダを選択してください";

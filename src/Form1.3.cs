@@ -364,6 +364,12 @@ namespace StatusChecker
         //IPC通信受け取りメソッド
         void RecvMsg(string str)
         {
+            //リモート呼び出しはスレッドプールで届くので UI スレッドで処理しなおす
+            if (InvokeRequired)
+            {
+                Invoke(new RemoteMessage.CallHandler(RecvMsg), str);
+                return;
+            }
             //チェック中は上書き処理
             if (CheckStartBTN.Enabled)
             {
@@ -379,9 +385,10 @@ namespace StatusChecker
         //新バージョン確認
         private bool NewVersionCheck()
         {
+            System.Xml.XmlTextReader reader = null;
             try
             {
-                System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(Front.VersinURL);
+                reader = new System.Xml.XmlTextReader(Front.VersinURL);
                 // With no resolver, external entities or DTDs referenced by the remote XML are not
                 // fetched.
                 reader.XmlResolver = null;
@@ -442,6 +449,7 @@ namespace StatusChecker
             }
             catch
             {
+                if (reader != null) reader.Close();
                 StatusText("更新チェックに失敗しました");
                 return false;
             }
@@ -857,30 +865,30 @@ namespace StatusChecker
                 Front.threadX = new Thread(new ThreadStart(Check));
                 Front.threadX.IsBackground = true;
                 Front.threadX.Start();
-                // Check is started right after each ConnTemp assignment, and these 50 ms pauses
-                // are the only spacing before the value is overwritten. Shortening them risks
-                // several threads seeing the same ConnTemp.
-                Thread.Sleep(50);
+                // Check is started right after each ConnTemp assignment and takes the value,
+                // leaving -3. The 50 ms pauses go on until then, so no value is overwritten
+                // before its thread has read it.
+                do Thread.Sleep(50); while (Front.ConnTemp != -3);
                 Front.ConnTemp = 1;
                 Front.threadY = new Thread(new ThreadStart(Check));
                 Front.threadY.IsBackground = true;
                 Front.threadY.Start();
-                Thread.Sleep(50);
+                do Thread.Sleep(50); while (Front.ConnTemp != -3);
                 Front.ConnTemp = 2;
                 Front.threadXX = new Thread(new ThreadStart(Check));
                 Front.threadXX.IsBackground = true;
                 Front.threadXX.Start();
-                Thread.Sleep(50);
+                do Thread.Sleep(50); while (Front.ConnTemp != -3);
                 Front.ConnTemp = 3;
                 Front.threadYY = new Thread(new ThreadStart(Check));
                 Front.threadYY.IsBackground = true;
                 Front.threadYY.Start();
-                Thread.Sleep(50);
+                do Thread.Sleep(50); while (Front.ConnTemp != -3);
                 Front.ConnTemp = 4;
                 Front.threadZ = new Thread(new ThreadStart(Check));
                 Front.threadZ.IsBackground = true;
                 Front.threadZ.Start();
-                Thread.Sleep(50);
+                do Thread.Sleep(50); while (Front.ConnTemp != -3);
                 Front.ConnTemp = -1;
                 Front.threadG = new Thread(new ThreadStart(Check));
                 Front.threadG.IsBackground = true;

@@ -103,7 +103,7 @@ namespace StatusChecker
 				//Socket作成
 				sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 				//IPアドレスの取得
-				ipAddress=Dns.GetHostAddresses(serverIP)[0];
+				ipAddress=Array.Find(Dns.GetHostAddresses(serverIP),delegate(IPAddress a){return a.AddressFamily==AddressFamily.InterNetwork;});
 				if(Front.MyIPChange)
 				{
 					string[] ipadd = ipAddress.ToString().Split('.');
@@ -127,12 +127,12 @@ namespace StatusChecker
 				
 				//IPチェック配列調査
 				samehostfind=0;
-				// Each check adds "ip:port" to Front.TempIP, and every entry equal to this address
-				// is counted. If more than four match, the method returns an empty result and
-				// never connects.
+				// Each check adds "ip:port" to Front.TempIP, and every entry equal to this one is
+				// counted. If more than four match, the method returns an empty result and never
+				// connects.
 				foreach(string addtip in Front.TempIP)
 				{
-					if(addtip==ipAddress.ToString())
+					if(addtip==ipAddress.ToString()+":"+port)
 					{
 						samehostfind++;
 					}
@@ -378,9 +378,9 @@ namespace StatusChecker
 				//X_Serverを解析<>
 				if(StringHTML.IndexOf("X-Server:")>=0 && Front.X_Server[Front.TabNum])
 				{
-					// The value runs from just after "X-Server:" to the next CRLF. Trimming with
-					// an empty array removes surrounding whitespace.
-					Result["x-server"]=StringHTML.Substring(StringHTML.IndexOf("X-Server:")+9,StringHTML.IndexOf("\r\n",StringHTML.IndexOf("X-Server:")+9) - StringHTML.IndexOf("X-Server:") - 9).TrimEnd(new char[0]).TrimStart(new char[0]);
+					// The value runs from just after "X-Server:" to the next LF. Trimming with
+					// an empty array removes surrounding whitespace, a CR too.
+					Result["x-server"]=StringHTML.Substring(StringHTML.IndexOf("X-Server:")+9,StringHTML.IndexOf("\n",StringHTML.IndexOf("X-Server:")+9) - StringHTML.IndexOf("X-Server:") - 9).TrimEnd(new char[0]).TrimStart(new char[0]);
 				}
 				else		//無いか、オフの場合
 				{
@@ -392,7 +392,7 @@ namespace StatusChecker
 					// The last "coninfo=" in the header is used. For "coninfo=12/50+5", nowcon is
 					// "12", max-con is "50" and reserve is "5". With no '+', as in "12/50",
 					// reserve becomes "0".
-					Result["coninfo"]=StringHTML.Substring(StringHTML.LastIndexOf("coninfo=")+8,StringHTML.IndexOf("\r\n",StringHTML.LastIndexOf("coninfo=")+8)-StringHTML.LastIndexOf("coninfo=")-8).TrimEnd(new char[0]);
+					Result["coninfo"]=StringHTML.Substring(StringHTML.LastIndexOf("coninfo=")+8,StringHTML.IndexOf("\n",StringHTML.LastIndexOf("coninfo=")+8)-StringHTML.LastIndexOf("coninfo=")-8).TrimEnd(new char[0]);
 					Result["max-con"] = Result["coninfo"].Split('/')[1].Split('+')[0];
 					try
 					{
@@ -435,7 +435,7 @@ namespace StatusChecker
 
 				byte[] get_http = request_http.ToArray();
 
-				get_http[7] =48;  //"1"→"0"
+				if(get_http.Length > 7)get_http[7] =48;  //"1"→"0"
 				
 				//終了文字を探索
 				byte [] http_index = new byte[2]{36,72};   //$H
@@ -478,6 +478,7 @@ namespace StatusChecker
 					if(recieve_http.Length > 50000 )
 					{
 						CheckMMSError = true;
+						sock.Close();
 						return Result;
 					}
 				}
@@ -545,8 +546,9 @@ namespace StatusChecker
 					Result["bitrate"]=(double.Parse(ChWMV[0].ToString()) / 1024).ToString("f2") + "Kbps";
 					Result["audio-bitrate"]=(double.Parse(ChWMV[5].ToString()) / 1024).ToString("f2") + "Kbps";
 					Result["video-bitrate"]=(double.Parse(ChWMV[6].ToString()) / 1024).ToString("f2") + "Kbps";
-					Result["width"] = double.Parse(ChWMV[1].ToString()).ToString();
-					Result["height"] = double.Parse(ChWMV[2].ToString()).ToString();
+					// 映像ストリームの無い音声のみの配信では幅と高さは空
+					Result["width"] = Convert.ToString(ChWMV[1]);
+					Result["height"] = Convert.ToString(ChWMV[2]);
 					Result["buffer"] = ((double.Parse(ChWMV[3].ToString())) / 1024).ToString("f2") + "KB-buf";
 					Result["fps"] = double.Parse(ChWMV[4].ToString()) + "FPS";
 				}
@@ -582,6 +584,7 @@ namespace StatusChecker
 			}
 			catch
 			{	
+				sock.Close();
 				Result["bitrate"]="";
 				Result["audio-bitrate"]="";
 				Result["video-bitrate"]="";
@@ -605,8 +608,8 @@ namespace StatusChecker
 		/// </summary>
 		private void Check()
 		{
-			// CheckStart は 50ms 後に ConnTemp を書き換えるので最初に写し取る
-			int conn = Front.ConnTemp;
+			// CheckStart は写し取られた後に ConnTemp を書き換えるので最初に写し取り、-3 を残す
+			int conn = Interlocked.Exchange(ref Front.ConnTemp, -3);
 			int tab = Front.TabNum;
 			string[] lines = Front.URI;
 			CheckProgress progress = new CheckProgress();

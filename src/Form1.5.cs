@@ -189,8 +189,9 @@ namespace StatusChecker
 
                 sw.Dispose();
             }
-            catch
+            catch (Exception k)
             {
+                MessageBox.Show(k.Message, "保存エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -331,9 +332,8 @@ namespace StatusChecker
         #region エラー行削除ボタンイベントハンドラ
         private void DelErrorBTN_Click(object sender, EventArgs e)
         {
-            // The array is sized to the full line count, so the tail beyond j stays null.
-            // Joining it writes those nulls as empty rows (Mono's Lines setter throws on them),
-            // so removing rows leaves blank lines at the end. Any row that contains the marker
+            // The array is sized to the full line count, so only the first j rows are joined
+            // (Mono's Lines setter throws on the null tail). Any row that contains the marker
             // text anywhere is dropped, not just rows whose status field is an error.
             string[] lines = new string[URLlist.Lines.Length];
             int j = 0;
@@ -347,7 +347,7 @@ namespace StatusChecker
             }
             // Clearing first makes the assignment replace the whole box.
             URLlist.Text = "";
-            URLlist.Text = string.Join("\r\n", lines);
+            URLlist.Text = string.Join("\r\n", lines, 0, j);
         }
 
         private void DelErrorBTN1_Click(object sender, EventArgs e)
@@ -363,7 +363,7 @@ namespace StatusChecker
                 }
             }
             URLlist1.Text = "";
-            URLlist1.Text = string.Join("\r\n", lines);
+            URLlist1.Text = string.Join("\r\n", lines, 0, j);
 
         }
 
@@ -380,7 +380,7 @@ namespace StatusChecker
                 }
             }
             URLlist2.Text = "";
-            URLlist2.Text = string.Join("\r\n", lines);
+            URLlist2.Text = string.Join("\r\n", lines, 0, j);
         }
 
         private void DelErrorBTN3_Click(object sender, EventArgs e)
@@ -396,7 +396,7 @@ namespace StatusChecker
                 }
             }
             URLlist3.Text = "";
-            URLlist3.Text = string.Join("\r\n", lines);
+            URLlist3.Text = string.Join("\r\n", lines, 0, j);
         }
 
         private void DelErrorBTN4_Click(object sender, EventArgs e)
@@ -412,7 +412,7 @@ namespace StatusChecker
                 }
             }
             URLlist4.Text = "";
-            URLlist4.Text = string.Join("\r\n", lines);
+            URLlist4.Text = string.Join("\r\n", lines, 0, j);
         }
 
         private void DelErrorBTN5_Click(object sender, EventArgs e)
@@ -428,7 +428,7 @@ namespace StatusChecker
                 }
             }
             URLlist5.Text = "";
-            URLlist5.Text = string.Join("\r\n", lines);
+            URLlist5.Text = string.Join("\r\n", lines, 0, j);
         }
         #endregion
 
@@ -1035,33 +1035,40 @@ namespace StatusChecker
 
             if (LoadBrowserDialog.ShowDialog() == DialogResult.OK)
             {
-                // Unlike AllLoad, there is no try here. A missing file throws out of the handler,
-                // and the tabs read before it have already been replaced.
-                StreamReader sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\main.txt", Encoding.Default);
-                URLlist.Text = sr.ReadToEnd();
-                sr.Close();
+                // As in the individual load, a missing or unreadable file is reported; the tabs
+                // read before it have already been replaced.
+                try
+                {
+                    StreamReader sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\main.txt", Encoding.Default);
+                    URLlist.Text = sr.ReadToEnd();
+                    sr.Close();
 
-                sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\sub1.txt", Encoding.Default);
-                URLlist1.Text = sr.ReadToEnd();
-                sr.Close();
+                    sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\sub1.txt", Encoding.Default);
+                    URLlist1.Text = sr.ReadToEnd();
+                    sr.Close();
 
-                sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\sub2.txt", Encoding.Default);
-                URLlist2.Text = sr.ReadToEnd();
-                sr.Close();
+                    sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\sub2.txt", Encoding.Default);
+                    URLlist2.Text = sr.ReadToEnd();
+                    sr.Close();
 
-                sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\sub3.txt", Encoding.Default);
-                URLlist3.Text = sr.ReadToEnd();
-                sr.Close();
+                    sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\sub3.txt", Encoding.Default);
+                    URLlist3.Text = sr.ReadToEnd();
+                    sr.Close();
 
-                sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\sub4.txt", Encoding.Default);
-                URLlist4.Text = sr.ReadToEnd();
-                sr.Close();
+                    sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\sub4.txt", Encoding.Default);
+                    URLlist4.Text = sr.ReadToEnd();
+                    sr.Close();
 
-                sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\sub5.txt", Encoding.Default);
-                URLlist5.Text = sr.ReadToEnd();
-                sr.Close();
+                    sr = new StreamReader(LoadBrowserDialog.SelectedPath + @"\sub5.txt", Encoding.Default);
+                    URLlist5.Text = sr.ReadToEnd();
+                    sr.Close();
 
-                sr.Dispose();
+                    sr.Dispose();
+                }
+                catch (Exception k)
+                {
+                    MessageBox.Show("ファイルオープンエラー:" + k.Message, "オープンエラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 

@@ -459,7 +459,8 @@ namespace StatusChecker
                 switch (TabNum)
                 {
                     case 0:
-                        progress.owner.URLlist.Lines = progress.CheckAfter;
+                        // Join keeps a last empty line, which Mono's Lines setter drops
+                        progress.owner.URLlist.Text = string.Join("\r\n", progress.CheckAfter);
                         // When flag is false, a blank line separates the results from the
                         // timestamp; when it is true, the timestamp is appended directly to the
                         // last line.
@@ -475,7 +476,7 @@ namespace StatusChecker
                         }
                         break;
                     case 1:
-                        progress.owner.URLlist1.Lines = progress.CheckAfter;
+                        progress.owner.URLlist1.Text = string.Join("\r\n", progress.CheckAfter);
                         if (flag == false)
                         {
                             progress.owner.URLlist1.Text = progress.owner.URLlist1.Text + "\r\n" + "\r\n" + Front.AppName + " " + DateTime.Now.
@@ -488,7 +489,7 @@ namespace StatusChecker
                         }
                         break;
                     case 2:
-                        progress.owner.URLlist2.Lines = progress.CheckAfter;
+                        progress.owner.URLlist2.Text = string.Join("\r\n", progress.CheckAfter);
                         if (flag == false)
                         {
                             progress.owner.URLlist2.Text = progress.owner.URLlist2.Text + "\r\n" + "\r\n" + Front.AppName + " " + DateTime.Now.
@@ -501,7 +502,7 @@ namespace StatusChecker
                         }
                         break;
                     case 3:
-                        progress.owner.URLlist3.Lines = progress.CheckAfter;
+                        progress.owner.URLlist3.Text = string.Join("\r\n", progress.CheckAfter);
                         if (flag == false)
                         {
                             progress.owner.URLlist3.Text = progress.owner.URLlist3.Text + "\r\n" + "\r\n" + Front.AppName + " " + DateTime.Now.
@@ -514,7 +515,7 @@ namespace StatusChecker
                         }
                         break;
                     case 4:
-                        progress.owner.URLlist4.Lines = progress.CheckAfter;
+                        progress.owner.URLlist4.Text = string.Join("\r\n", progress.CheckAfter);
                         if (flag == false)
                         {
                             progress.owner.URLlist4.Text = progress.owner.URLlist4.Text + "\r\n" + "\r\n" + Front.AppName + " " + DateTime.Now.
@@ -527,7 +528,7 @@ namespace StatusChecker
                         }
                         break;
                     case 5:
-                        progress.owner.URLlist5.Lines = progress.CheckAfter;
+                        progress.owner.URLlist5.Text = string.Join("\r\n", progress.CheckAfter);
                         if (flag == false)
                         {
                             progress.owner.URLlist5.Text = progress.owner.URLlist5.Text + "\r\n" + "\r\n" + Front.AppName + " " + DateTime.Now.

@@ -62,20 +62,22 @@ def build_asf_header(a):
     video = stream_props(2, G["video_media"],
                          struct.pack("<IIBH", a.width, a.height, 2, len(bih)) + bih)
     # Stream Bitrate Properties: count at +24, then (stream number, bitrate) records.
-    bitrates = asf_object(G["bitrate_props"], struct.pack(
-        "<HHIHI", 2, 1, a.audio, 2, a.video))
+    # --video 0 gives an audio-only stream: no video stream or bitrate record.
+    records = [(1, a.audio)] + ([(2, a.video)] if a.video else [])
+    bitrates = asf_object(G["bitrate_props"], struct.pack("<H", len(records))
+                          + b"".join(struct.pack("<HI", n, b) for n, b in records))
     # Content Description: five byte lengths, then UTF-16LE strings (NUL-terminated).
     title = (a.title + "\0").encode("utf-16-le")
     content = asf_object(G["content_desc"], struct.pack("<5H", len(title), 0, 0, 0, 0) + title)
-    # Extended Stream Properties for the video: buffer size at +44, stream number at +72,
-    # average time per frame (100 ns units) at +76.
+    # Extended Stream Properties for the video (the audio when audio-only): buffer size at
+    # +44, stream number at +72, average time per frame (100 ns units, 0 for audio) at +76.
     esp = asf_object(G["ext_stream_props"], struct.pack(
-        "<QQIIIIIIIIHHQHH", 0, 0, a.video, a.buffer, a.buffer, a.video, a.buffer, a.buffer,
-        0, 0, 2, 0, 10000000 // a.fps, 0, 0))
+        "<QQIIIIIIIIHHQHH", 0, 0, a.video or a.audio, a.buffer, a.buffer, a.video or a.audio,
+        a.buffer, a.buffer, 0, 0, 2 if a.video else 1, 0, 10000000 // a.fps if a.video else 0, 0, 0))
     header_ext = asf_object(G["header_ext"], RESERVED_1 + struct.pack("<HI", 6, len(esp)) + esp)
     # Encoders put the Header Extension early; the 50-byte Data Object header follows the
     # Header Object, as in a real $H frame.
-    children = [file_props, header_ext, video, audio, bitrates, content]
+    children = [file_props, header_ext] + ([video] if a.video else []) + [audio, bitrates, content]
     body = b"".join(children)
     # Header Object: size at +16, number of child objects at +24, reserved bytes 1 and 2.
     header = G["header"] + struct.pack("<QIBB", 30 + len(body), len(children), 1, 2) + body
@@ -127,7 +129,7 @@ def main():
     p.add_argument("--coninfo", help='coninfo value now/max+reserve, e.g. "3/10+2"')
     p.add_argument("--title", default="Test Stream")
     p.add_argument("--audio", type=int, default=64000, help="audio bitrate, bits/s")
-    p.add_argument("--video", type=int, default=256000, help="video bitrate, bits/s")
+    p.add_argument("--video", type=int, default=256000, help="video bitrate, bits/s (0 = audio only)")
     p.add_argument("--width", type=int, default=320)
     p.add_argument("--height", type=int, default=240)
     p.add_argument("--fps", type=int, default=30)

@@ -69,9 +69,21 @@ namespace StatusChecker.Tests
             app.UntilUi(() => Status.StartsWith("あと") && Status.EndsWith("秒"));
             app.UntilUi(() => Status == "待機");
 
-            // a line that already holds a result is checked again cleanly
-            lines = CheckMain(lines[0]);
+            // a line that already holds a result is checked again cleanly; after a last line break
+            // the checked line follows on the next line
+            lines = CheckMain(lines[0] + "\r\n");
             Assert.Equal("http://127.0.0.1:" + ok + "/ @3/10+2 || OK Relay/1.0 (Bit:312.50Kbps/Aud:62.50Kbps/30FPS)", lines[0]);
+            Assert.EndsWith(" checked", lines[1]);
+            app.UntilUi(() => app.Get<Button>("CheckStartBTN").Enabled);
+
+            // one host:port is checked at most four times in a check; a fifth line stays as it is
+            lines = CheckMain(string.Join("\r\n", Enumerable.Repeat("http://127.0.0.1:" + ok + "/", 5)));
+            Assert.Single(lines.Take(5), "http://127.0.0.1:" + ok + "/");
+            app.UntilUi(() => app.Get<Button>("CheckStartBTN").Enabled);
+            // an audio-only stream keeps its bitrates
+            int audio = app.Relay("--video 0");
+            lines = CheckMain("http://127.0.0.1:" + audio + "/");
+            Assert.Equal("http://127.0.0.1:" + audio + "/  || OK  (Bit:62.50Kbps/Aud:62.50Kbps/0FPS)", lines[0]);
             app.UntilUi(() => app.Get<Button>("CheckStartBTN").Enabled);
 
             app.Do(() => app.Get<TextBox>("URLlist").Text = "");
@@ -117,13 +129,15 @@ namespace StatusChecker.Tests
             });
             try
             {
-                // 配信情報の表示 off; seven lines go through the five worker threads
+                // 配信情報の表示 off; seven lines (of two servers: four checks of one at most) go
+                // through the five worker threads
                 MenuCheck("SPInfoMenuItem", false);
                 MenuCheck("TitleInfoMenuItem2", true);
                 string url = "http://127.0.0.1:" + ok + "/";
-                string[] lines = CheckMain(string.Join("\r\n", Enumerable.Repeat(url, 7)));
+                string other = "http://127.0.0.1:" + app.Relay("--title Live") + "/";
+                string[] lines = CheckMain(string.Join("\r\n", Enumerable.Repeat(url, 4).Concat(Enumerable.Repeat(other, 3))));
                 for (int i = 0; i < 7; i++)
-                    Assert.Equal(url + " OK Live", lines[i]);
+                    Assert.Equal((i < 4 ? url : other) + " OK Live", lines[i]);
 
                 app.UntilUi(() => app.Get<Button>("CheckStartBTN").Enabled);
                 MenuCheck("SPInfoMenuItem", true);
@@ -192,7 +206,7 @@ namespace StatusChecker.Tests
         {
             string dir;
             int web = app.WebServer(out dir);
-            File.WriteAllText(Path.Combine(dir, "ip.html"), "<html>\n<body>\n<p>\nYour address: 127.0.0.2\n</p>\n");
+            File.WriteAllText(Path.Combine(dir, "ip.html"), "<html>\n<body>\n<p>\nYour address: 1.2.3.4\n</p>\n");
             int relay = app.Relay("--bind 127.0.0.1");
             app.Do(() =>
             {
@@ -205,17 +219,19 @@ namespace StatusChecker.Tests
             {
                 // a failed lookup asks whether to go on; いいえ starts nothing
                 Assert.False(Front.GetGlobalIP());
-                app.Do(() => app.Get<TextBox>("URLlist").Text = "http://127.0.0.2:" + relay + "/");
+                app.Do(() => app.Get<TextBox>("URLlist").Text = "http://1.2.3.4:" + relay + "/");
                 IAsyncResult ar = app.Form.BeginInvoke(new Action(() => app.Get<Button>("CheckStartBTN").PerformClick()));
                 Assert.Equal("グローバルIPアドレスを取得できませんでした。続行しますか？", app.AnswerMessageBox(DialogResult.No));
                 app.Form.EndInvoke(ar);
                 Assert.True(app.Do(() => app.Get<Button>("CheckStartBTN").Enabled));
 
-                // the relay listens on 127.0.0.1 only: the own global address and a LAN address reach it there
+                // the relay listens on 127.0.0.1 only: the own global address and a LAN address reach
+                // it there, with the stream's information (a short host name too)
+                MenuCheck("SPInfoMenuItem", true);
                 app.Do(() => Front.IPCheckURL = "http://127.0.0.1:" + web + "/ip.html");
-                string[] lines = CheckMain("http://127.0.0.2:" + relay + "/\r\nhttp://10.255.255.1:" + relay + "/");
-                Assert.Equal("127.0.0.2", Front.GlobalIPAddr);
-                Assert.Contains("|| OK", lines[0]);
+                string[] lines = CheckMain("http://1.2.3.4:" + relay + "/\r\nhttp://10.255.255.1:" + relay + "/");
+                Assert.Equal("1.2.3.4", Front.GlobalIPAddr);
+                Assert.Contains("|| OK  (Bit:312.50Kbps", lines[0]);
                 Assert.Contains("|| OK", lines[1]);
             }
             finally

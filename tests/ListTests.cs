@@ -41,7 +41,7 @@ namespace StatusChecker.Tests
         {
             MainText = "a || OK\r\nb || 接続エラー(TimeOut)\r\nc || 不明なエラー\r\nd";
             app.Click("DelErrorBTN");
-            Assert.Equal(new[] { "a || OK", "d" }, app.Do(() => Main.Lines).Where(l => l != "").ToArray());
+            Assert.Equal(new[] { "a || OK", "d" }, app.Do(() => Main.Lines));
         }
 
         [Fact]
@@ -200,6 +200,28 @@ namespace StatusChecker.Tests
             MenuWithDialog("AlltabOpenContextMEnu", "LoadBrowserDialog", d => AppFixture.Field<Button>(d, "okButton").PerformClick());
             Assert.Equal("one tab", MainText);
             Assert.Equal("sub five", app.Do(() => app.Get<TextBox>("URLlist5").Text));
+
+            // a folder without the sub tabs' files, and one that cannot take main.txt (a folder
+            // of that name, as root writes anywhere): each failure is reported
+            string folder = Path.Combine(Path.GetTempPath(), "statuschecker-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "main.txt"));
+            try
+            {
+                IAsyncResult ar = app.Form.BeginInvoke(new Action(() => app.Get<ToolStripMenuItem>("AlltabOpenContextMEnu").PerformClick()));
+                FolderBrowserDialog load = app.Get<FolderBrowserDialog>("LoadBrowserDialog");
+                app.AnswerCommonDialog(load, () => { load.SelectedPath = folder; AppFixture.Field<Button>(load, "okButton").PerformClick(); });
+                Assert.StartsWith("ファイルオープンエラー:", app.AnswerMessageBox(DialogResult.OK));
+                app.Form.EndInvoke(ar);
+                ar = app.Form.BeginInvoke(new Action(() => app.Get<ToolStripMenuItem>("AllSaveContextMenu").PerformClick()));
+                FolderBrowserDialog save = app.Get<FolderBrowserDialog>("SavefolderBrowserDialog");
+                app.AnswerCommonDialog(save, () => { save.SelectedPath = folder; AppFixture.Field<Button>(save, "okButton").PerformClick(); });
+                Assert.Contains("main.txt", app.AnswerMessageBox(DialogResult.OK));
+                app.Form.EndInvoke(ar);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

@@ -194,6 +194,8 @@ namespace StatusChecker.Tests
             // what the constructor of a second launch does
             IpcClientChannel channel = new IpcClientChannel(new System.Collections.Hashtable { { "name", "second launch" } }, null);
             ChannelServices.RegisterChannel(channel, false);
+            // the call arrives on a pool thread: a control touched there throws, as on Windows under a debugger
+            Control.CheckForIllegalCrossThreadCalls = true;
             try
             {
                 Form1.RemoteMessage remote = (Form1.RemoteMessage)Activator.GetObject(typeof(Form1.RemoteMessage), "ipc://remote/message");
@@ -201,6 +203,7 @@ namespace StatusChecker.Tests
             }
             finally
             {
+                Control.CheckForIllegalCrossThreadCalls = false;
                 ChannelServices.UnregisterChannel(channel);
             }
             app.UntilUi(() => app.Get<ToolStripStatusLabel>("TimeLabel1").Text.Contains("url checked"));
