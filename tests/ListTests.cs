@@ -161,12 +161,13 @@ namespace StatusChecker.Tests
             }
         }
 
-        /// <summary>Runs a ▼ menu item that opens a file or folder dialog and answers it.</summary>
-        void MenuWithDialog(string item, string dialogField, Action<CommonDialog> answer)
+        /// <summary>Runs a ▼ menu item that opens a file or folder dialog, answers it, then runs then (while the item's handler may still wait).</summary>
+        void MenuWithDialog(string item, string dialogField, Action<CommonDialog> answer, Action then = null)
         {
             CommonDialog dialog = app.Get<CommonDialog>(dialogField);
             IAsyncResult ar = app.Form.BeginInvoke(new Action(() => app.Get<ToolStripMenuItem>(item).PerformClick()));
             app.AnswerCommonDialog(dialog, () => answer(dialog));
+            if (then != null) then();
             app.Form.EndInvoke(ar);
         }
 
@@ -205,18 +206,11 @@ namespace StatusChecker.Tests
             // of that name, as root writes anywhere): each failure is reported
             string folder = Path.Combine(Path.GetTempPath(), "statuschecker-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(folder, "main.txt"));
+            Action<CommonDialog> choose = d => { ((FolderBrowserDialog)d).SelectedPath = folder; AppFixture.Field<Button>(d, "okButton").PerformClick(); };
             try
             {
-                IAsyncResult ar = app.Form.BeginInvoke(new Action(() => app.Get<ToolStripMenuItem>("AlltabOpenContextMEnu").PerformClick()));
-                FolderBrowserDialog load = app.Get<FolderBrowserDialog>("LoadBrowserDialog");
-                app.AnswerCommonDialog(load, () => { load.SelectedPath = folder; AppFixture.Field<Button>(load, "okButton").PerformClick(); });
-                Assert.StartsWith("ファイルオープンエラー:", app.AnswerMessageBox(DialogResult.OK));
-                app.Form.EndInvoke(ar);
-                ar = app.Form.BeginInvoke(new Action(() => app.Get<ToolStripMenuItem>("AllSaveContextMenu").PerformClick()));
-                FolderBrowserDialog save = app.Get<FolderBrowserDialog>("SavefolderBrowserDialog");
-                app.AnswerCommonDialog(save, () => { save.SelectedPath = folder; AppFixture.Field<Button>(save, "okButton").PerformClick(); });
-                Assert.Contains("main.txt", app.AnswerMessageBox(DialogResult.OK));
-                app.Form.EndInvoke(ar);
+                MenuWithDialog("AlltabOpenContextMEnu", "LoadBrowserDialog", choose, () => Assert.StartsWith("ファイルオープンエラー:", app.AnswerMessageBox(DialogResult.OK)));
+                MenuWithDialog("AllSaveContextMenu", "SavefolderBrowserDialog", choose, () => Assert.Contains("main.txt", app.AnswerMessageBox(DialogResult.OK)));
             }
             finally
             {
