@@ -29,7 +29,7 @@ namespace StatusChecker
             this.SaveContextMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.AllSaveContextMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.ReadContextMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.AlltabOpenContextMEnu = new System.Windows.Forms.ToolStripMenuItem();
+            this.AlltabOpenContextMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.AllClearContextMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.LocalIPSetStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -145,7 +145,7 @@ namespace StatusChecker
             this.URLlist2 = new System.Windows.Forms.TextBox();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.URLhalfsave3 = new System.Windows.Forms.CheckBox();
-            this.statussriptoolber = new System.Windows.Forms.StatusStrip();
+            this.statusStrip4 = new System.Windows.Forms.StatusStrip();
             this.ProgressBar4 = new System.Windows.Forms.ToolStripProgressBar();
             this.StatusLabel4 = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel3 = new System.Windows.Forms.ToolStripStatusLabel();
@@ -234,7 +234,7 @@ namespace StatusChecker
             this.TabSub2.SuspendLayout();
             this.statusStrip3.SuspendLayout();
             this.tabPage3.SuspendLayout();
-            this.statussriptoolber.SuspendLayout();
+            this.statusStrip4.SuspendLayout();
             this.tabPage4.SuspendLayout();
             this.statusStrip5.SuspendLayout();
             this.tabPage5.SuspendLayout();
@@ -270,7 +270,7 @@ namespace StatusChecker
             this.SaveContextMenu,
             this.AllSaveContextMenu,
             this.ReadContextMenu,
-            this.AlltabOpenContextMEnu,
+            this.AlltabOpenContextMenu,
             this.AllClearContextMenu,
             this.toolStripSeparator3,
             this.LocalIPSetStripMenuItem,
@@ -308,11 +308,11 @@ namespace StatusChecker
             this.ReadContextMenu.Size = new System.Drawing.Size(194, 22);
             this.ReadContextMenu.Text = "表の読み込み(個別)";
             this.ReadContextMenu.Click += new System.EventHandler(this.ReadContextMenu_Click);
-            // AlltabOpenContextMEnu
-            this.AlltabOpenContextMEnu.Name = "AlltabOpenContextMEnu";
-            this.AlltabOpenContextMEnu.Size = new System.Drawing.Size(194, 22);
-            this.AlltabOpenContextMEnu.Text = "表の読み込み(全タブ)";
-            this.AlltabOpenContextMEnu.Click += new System.EventHandler(this.AlltabOpenContextMEnu_Click);
+            // AlltabOpenContextMenu
+            this.AlltabOpenContextMenu.Name = "AlltabOpenContextMenu";
+            this.AlltabOpenContextMenu.Size = new System.Drawing.Size(194, 22);
+            this.AlltabOpenContextMenu.Text = "表の読み込み(全タブ)";
+            this.AlltabOpenContextMenu.Click += new System.EventHandler(this.AlltabOpenContextMEnu_Click);
             // AllClearContextMenu
             this.AllClearContextMenu.Name = "AllClearContextMenu";
             this.AllClearContextMenu.Size = new System.Drawing.Size(194, 22);
@@ -548,14 +548,14 @@ namespace StatusChecker
                         | System.Windows.Forms.Keys.W)));
             this.toolStripMenuItem3.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem3.Text = "┌";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem3.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripMenuItem7
             this.toolStripMenuItem7.Name = "toolStripMenuItem7";
             this.toolStripMenuItem7.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Alt)
                         | System.Windows.Forms.Keys.W)));
             this.toolStripMenuItem7.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem7.Text = "┏";
-            this.toolStripMenuItem7.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem7.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripSeparator9
             this.toolStripSeparator9.Name = "toolStripSeparator9";
             this.toolStripSeparator9.Size = new System.Drawing.Size(196, 6);
@@ -565,14 +565,14 @@ namespace StatusChecker
                         | System.Windows.Forms.Keys.S)));
             this.toolStripMenuItem4.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem4.Text = "└";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem4.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripMenuItem8
             this.toolStripMenuItem8.Name = "toolStripMenuItem8";
             this.toolStripMenuItem8.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Shift)
                         | System.Windows.Forms.Keys.S)));
             this.toolStripMenuItem8.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem8.Text = "┗";
-            this.toolStripMenuItem8.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem8.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripSeparator8
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             this.toolStripSeparator8.Size = new System.Drawing.Size(196, 6);
@@ -582,14 +582,14 @@ namespace StatusChecker
                         | System.Windows.Forms.Keys.E)));
             this.toolStripMenuItem5.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem5.Text = "┐";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem5.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripMenuItem9
             this.toolStripMenuItem9.Name = "toolStripMenuItem9";
             this.toolStripMenuItem9.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Shift)
                         | System.Windows.Forms.Keys.E)));
             this.toolStripMenuItem9.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem9.Text = "┓";
-            this.toolStripMenuItem9.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem9.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripSeparator10
             this.toolStripSeparator10.Name = "toolStripSeparator10";
             this.toolStripSeparator10.Size = new System.Drawing.Size(196, 6);
@@ -599,14 +599,14 @@ namespace StatusChecker
                         | System.Windows.Forms.Keys.D)));
             this.toolStripMenuItem6.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem6.Text = "┘";
-            this.toolStripMenuItem6.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem6.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripMenuItem10
             this.toolStripMenuItem10.Name = "toolStripMenuItem10";
             this.toolStripMenuItem10.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Shift)
                         | System.Windows.Forms.Keys.D)));
             this.toolStripMenuItem10.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem10.Text = "┛";
-            this.toolStripMenuItem10.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem10.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripSeparator11
             this.toolStripSeparator11.Name = "toolStripSeparator11";
             this.toolStripSeparator11.Size = new System.Drawing.Size(196, 6);
@@ -616,14 +616,14 @@ namespace StatusChecker
                         | System.Windows.Forms.Keys.A)));
             this.toolStripMenuItem12.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem12.Text = "├";
-            this.toolStripMenuItem12.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem12.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripMenuItem11
             this.toolStripMenuItem11.Name = "toolStripMenuItem11";
             this.toolStripMenuItem11.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Shift)
                         | System.Windows.Forms.Keys.A)));
             this.toolStripMenuItem11.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem11.Text = "┣";
-            this.toolStripMenuItem11.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem11.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripSeparator12
             this.toolStripSeparator12.Name = "toolStripSeparator12";
             this.toolStripSeparator12.Size = new System.Drawing.Size(196, 6);
@@ -633,14 +633,14 @@ namespace StatusChecker
                         | System.Windows.Forms.Keys.Q)));
             this.toolStripMenuItem15.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem15.Text = "│";
-            this.toolStripMenuItem15.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem15.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripMenuItem16
             this.toolStripMenuItem16.Name = "toolStripMenuItem16";
             this.toolStripMenuItem16.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Shift)
                         | System.Windows.Forms.Keys.Q)));
             this.toolStripMenuItem16.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem16.Text = "┃";
-            this.toolStripMenuItem16.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem16.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripSeparator13
             this.toolStripSeparator13.Name = "toolStripSeparator13";
             this.toolStripSeparator13.Size = new System.Drawing.Size(196, 6);
@@ -650,14 +650,14 @@ namespace StatusChecker
                         | System.Windows.Forms.Keys.F)));
             this.toolStripMenuItem13.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem13.Text = "┤";
-            this.toolStripMenuItem13.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem13.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripMenuItem14
             this.toolStripMenuItem14.Name = "toolStripMenuItem14";
             this.toolStripMenuItem14.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Shift)
                         | System.Windows.Forms.Keys.F)));
             this.toolStripMenuItem14.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem14.Text = "┫";
-            this.toolStripMenuItem14.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem14.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripSeparator14
             this.toolStripSeparator14.Name = "toolStripSeparator14";
             this.toolStripSeparator14.Size = new System.Drawing.Size(196, 6);
@@ -667,14 +667,14 @@ namespace StatusChecker
                         | System.Windows.Forms.Keys.Space)));
             this.toolStripMenuItem17.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem17.Text = "─";
-            this.toolStripMenuItem17.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem17.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripMenuItem18
             this.toolStripMenuItem18.Name = "toolStripMenuItem18";
             this.toolStripMenuItem18.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Shift)
                         | System.Windows.Forms.Keys.Space)));
             this.toolStripMenuItem18.Size = new System.Drawing.Size(199, 22);
             this.toolStripMenuItem18.Text = "━";
-            this.toolStripMenuItem18.Click += new System.EventHandler(this.Insert_Sult);
+            this.toolStripMenuItem18.Click += new System.EventHandler(this.Insert_Sib);
             // toolStripSeparator15
             this.toolStripSeparator15.Name = "toolStripSeparator15";
             this.toolStripSeparator15.Size = new System.Drawing.Size(196, 6);
@@ -1233,7 +1233,7 @@ namespace StatusChecker
             this.URLlist2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.URLlist_KeyDown);
             // tabPage3
             this.tabPage3.Controls.Add(this.URLhalfsave3);
-            this.tabPage3.Controls.Add(this.statussriptoolber);
+            this.tabPage3.Controls.Add(this.statusStrip4);
             this.tabPage3.Controls.Add(this.ExitBTN3);
             this.tabPage3.Controls.Add(this.PlayBTN3);
             this.tabPage3.Controls.Add(this.ClearBTN3);
@@ -1264,19 +1264,19 @@ namespace StatusChecker
             this.URLhalfsave3.Text = "ttpで補完";
             this.toolTip1.SetToolTip(this.URLhalfsave3, "URL補完する際、http://ではなくttp://で補完します。");
             this.URLhalfsave3.UseVisualStyleBackColor = true;
-            // statussriptoolber
-            this.statussriptoolber.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            // statusStrip4
+            this.statusStrip4.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ProgressBar4,
             this.StatusLabel4,
             this.toolStripStatusLabel3,
             this.TimeLabel4,
             this.ClockLabel3});
-            this.statussriptoolber.Location = new System.Drawing.Point(3, 347);
-            this.statussriptoolber.Name = "statussriptoolber";
-            this.statussriptoolber.Size = new System.Drawing.Size(410, 24);
-            this.statussriptoolber.SizingGrip = false;
-            this.statussriptoolber.TabIndex = 39;
-            this.statussriptoolber.Text = "statusStrip4";
+            this.statusStrip4.Location = new System.Drawing.Point(3, 347);
+            this.statusStrip4.Name = "statusStrip4";
+            this.statusStrip4.Size = new System.Drawing.Size(410, 24);
+            this.statusStrip4.SizingGrip = false;
+            this.statusStrip4.TabIndex = 39;
+            this.statusStrip4.Text = "statusStrip4";
             // ProgressBar4
             this.ProgressBar4.Name = "ProgressBar4";
             this.ProgressBar4.Size = new System.Drawing.Size(100, 18);
@@ -1960,8 +1960,8 @@ namespace StatusChecker
             this.statusStrip3.PerformLayout();
             this.tabPage3.ResumeLayout(false);
             this.tabPage3.PerformLayout();
-            this.statussriptoolber.ResumeLayout(false);
-            this.statussriptoolber.PerformLayout();
+            this.statusStrip4.ResumeLayout(false);
+            this.statusStrip4.PerformLayout();
             this.tabPage4.ResumeLayout(false);
             this.tabPage4.PerformLayout();
             this.statusStrip5.ResumeLayout(false);

@@ -1375,19 +1375,19 @@ namespace StatusChecker
             catch { }
         }
 
-        private void Insert_Sult(object sender, EventArgs e)
+        private void Insert_Sib(object sender, EventArgs e)
         {
             try
             {
                 ToolStripMenuItem tsm = (ToolStripMenuItem)sender;
 
                 // The menu item's own text is inserted at the caret, replacing any selection.
-                SetSalt(GetTabSelectedNum(), tsm.Text);
+                InsertSib(GetTabSelectedNum(), tsm.Text);
             }
             catch { }
         }
 
-        private void SetSalt(int tabpage, string insert)
+        private void InsertSib(int tabpage, string insert)
         {
             switch (tabpage)
             {

@@ -325,7 +325,7 @@ namespace StatusChecker
                         ins.Text = sib.InsertKey;
                         ins.ShortcutKeys = sib.ShurtCutKey;         //主にここ位置
                         ins.ShowShortcutKeys = true;
-                        ins.Click += this.Insert_Sult;
+                        ins.Click += this.Insert_Sib;
                         SibInsertMenuItem.DropDownItems.Add(ins);
                         if ((SibInsertMenuItem.DropDownItems.Count % 3) == 0)
                         {

@@ -197,11 +197,7 @@ namespace StatusChecker
 		private System.Windows.Forms.CheckBox XonCheck5;
 		private System.Windows.Forms.Button CheckStartBTN5;
 		private System.Windows.Forms.TextBox URLlist5;
-		/// <summary>
-		/// The status strip for this set is named differently from the numbered statusStrip fields.
-		/// Its progress bar and labels still use the numbering 4.
-		/// </summary>
-		private System.Windows.Forms.StatusStrip statussriptoolber;
+		private System.Windows.Forms.StatusStrip statusStrip4;
 		private System.Windows.Forms.ToolStripProgressBar ProgressBar4;
 		private System.Windows.Forms.ToolStripStatusLabel StatusLabel4;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel3;
@@ -235,14 +231,10 @@ namespace StatusChecker
 		private System.Windows.Forms.ContextMenuStrip Option;
 		private System.Windows.Forms.ToolStripMenuItem PlayContextMenu;
 		private System.Windows.Forms.ToolStripMenuItem SaveContextMenu;
-		/// <summary>
-		/// The filter string keeps literal quote characters at each end. openFileDialog1's filter
-		/// does not have them.
-		/// </summary>
 		private System.Windows.Forms.SaveFileDialog saveFileDialog1;
 		private System.Windows.Forms.ToolStripMenuItem AllSaveContextMenu;
 		private System.Windows.Forms.ToolStripMenuItem ReadContextMenu;
-		private System.Windows.Forms.ToolStripMenuItem AlltabOpenContextMEnu;
+		private System.Windows.Forms.ToolStripMenuItem AlltabOpenContextMenu;
 		private System.Windows.Forms.FolderBrowserDialog SavefolderBrowserDialog;
 		private System.Windows.Forms.FolderBrowserDialog LoadBrowserDialog;
 		private System.Windows.Forms.OpenFileDialog openFileDialog1;
@@ -264,7 +256,7 @@ namespace StatusChecker
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
 		private System.Windows.Forms.ToolStripMenuItem SibInsertMenuItem;
 		/// <summary>
-		/// Every box-drawing item in this submenu uses the Insert_Sult handler, and the only
+		/// Every box-drawing item in this submenu uses the Insert_Sib handler, and the only
 		/// difference between them is the item's Text. Ctrl+Shift shortcuts give the thin symbols
 		/// and Alt+Shift the bold ones, except that ┏ uses Ctrl+Alt+W.
 		/// </summary>

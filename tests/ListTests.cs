@@ -198,7 +198,7 @@ namespace StatusChecker.Tests
 
             app.Click("AllClearContextMenu");
             Assert.Equal("", MainText + app.Do(() => app.Get<TextBox>("URLlist5").Text));
-            MenuWithDialog("AlltabOpenContextMEnu", "LoadBrowserDialog", d => AppFixture.Field<Button>(d, "okButton").PerformClick());
+            MenuWithDialog("AlltabOpenContextMenu", "LoadBrowserDialog", d => AppFixture.Field<Button>(d, "okButton").PerformClick());
             Assert.Equal("one tab", MainText);
             Assert.Equal("sub five", app.Do(() => app.Get<TextBox>("URLlist5").Text));
 
@@ -209,7 +209,7 @@ namespace StatusChecker.Tests
             Action<CommonDialog> choose = d => { ((FolderBrowserDialog)d).SelectedPath = folder; AppFixture.Field<Button>(d, "okButton").PerformClick(); };
             try
             {
-                MenuWithDialog("AlltabOpenContextMEnu", "LoadBrowserDialog", choose, () => Assert.StartsWith("ファイルオープンエラー:", app.AnswerMessageBox(DialogResult.OK)));
+                MenuWithDialog("AlltabOpenContextMenu", "LoadBrowserDialog", choose, () => Assert.StartsWith("ファイルオープンエラー:", app.AnswerMessageBox(DialogResult.OK)));
                 MenuWithDialog("AllSaveContextMenu", "SavefolderBrowserDialog", choose, () => Assert.Contains("main.txt", app.AnswerMessageBox(DialogResult.OK)));
             }
             finally
