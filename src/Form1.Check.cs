@@ -96,7 +96,7 @@ namespace StatusChecker
 				return Result;
 			}
 			IPAddress ipAddress = null;
-			IPEndPoint loaclEndPoint = null;
+			IPEndPoint remoteEndPoint = null;
 			int samehostfind = 0;
 			try
 			{
@@ -120,7 +120,7 @@ namespace StatusChecker
 					}
 				}
 				//IPAddressとポートを指定して、IPEndPointクラスのインスタンスを作成
-				loaclEndPoint = new IPEndPoint(ipAddress, port);
+				remoteEndPoint = new IPEndPoint(ipAddress, port);
 
 				//チェック時のIP配列におなじIPが存在するか？
 				Front.TempIP.Add(ipAddress.ToString()+":"+port);
@@ -151,7 +151,7 @@ namespace StatusChecker
 				TcpConnect tout = new TcpConnect();
 				// Connect gets a 5000 ms limit in addition to the socket send and receive timeouts
 				// set above.
-				sock = tout.Connect(5000,sock,loaclEndPoint);
+				sock = tout.Connect(5000,sock,remoteEndPoint);
 
 			}
 			catch(Exception ex)
@@ -204,11 +204,11 @@ namespace StatusChecker
 				// stops reading at 50000 bytes.
 				byte [] htmlbuf = new byte[50000]; // 50KByteまで受け入れ 
 				//HTTPプロトコル用ステータスコード
-				byte [] icy_sts = new byte[3];
+				byte [] http_sts = new byte[3];
 				//プロトコル判定用
 				byte [] sts = new byte[3];
 				//ICYプロトコル用ステータスコード
-				byte [] mms_code = new byte[3];
+				byte [] icy_sts = new byte[3];
 				int rescnt = 0;
 				int count = 0;
 				while(true)
@@ -254,27 +254,27 @@ namespace StatusChecker
 							// The status code is read from fixed offsets. In "HTTP/1.0 200 OK"
 							// bytes 9 to 11 are "200". In "ICY 200 OK" bytes 0 to 2 are "ICY" and
 							// bytes 4 to 6 are "200".
-							icy_sts[0]=htmlbuf[9];
-							icy_sts[1]=htmlbuf[10];
-							icy_sts[2]=htmlbuf[11];
+							http_sts[0]=htmlbuf[9];
+							http_sts[1]=htmlbuf[10];
+							http_sts[2]=htmlbuf[11];
 							sts[0]=htmlbuf[0];
 							sts[1]=htmlbuf[1];
 							sts[2]=htmlbuf[2];
-							mms_code[0]=htmlbuf[4];
-							mms_code[1]=htmlbuf[5];
-							mms_code[2]=htmlbuf[6];
+							icy_sts[0]=htmlbuf[4];
+							icy_sts[1]=htmlbuf[5];
+							icy_sts[2]=htmlbuf[6];
 							if(Encoding.ASCII.GetString(sts)=="ICY")
 							{
 								try
 								{
-									iStatuscode = int.Parse(Encoding.ASCII.GetString(mms_code));
+									iStatuscode = int.Parse(Encoding.ASCII.GetString(icy_sts));
 								}
 								catch
 								{
 									CheckMMSError = true;
 									if(Front.DetailOption)
 									{
-										Result["result"]="不明なエラー(ICYプロトコル:icy_sts=" + Encoding.ASCII.GetString(mms_code) + ")";
+										Result["result"]="不明なエラー(ICYプロトコル:icy_sts=" + Encoding.ASCII.GetString(icy_sts) + ")";
 									}
 									else
 									{
@@ -309,14 +309,14 @@ namespace StatusChecker
 								//配列を文字列へ変換
 								try
 								{
-									sts_code = int.Parse(Encoding.ASCII.GetString(icy_sts));
+									sts_code = int.Parse(Encoding.ASCII.GetString(http_sts));
 								}
 								catch
 								{
 									CheckMMSError = true;
 									if(Front.DetailOption)
 									{
-										Result["result"]="不明なエラー(sts_code=" + Encoding.ASCII.GetString(icy_sts) + ")";
+										Result["result"]="不明なエラー(sts_code=" + Encoding.ASCII.GetString(http_sts) + ")";
 									}
 									else
 									{
@@ -485,26 +485,26 @@ namespace StatusChecker
 
 				//requestサイズ
 				int rest;
-				int request_size = 0;
+				int asfheader_size = 0;
 				// The next two bytes are a little-endian length. For 0x34 followed by 0x12 the
 				// length is 0x1234, which is 4660 bytes.
 				sock.Receive(recv_1byte);
 				recieve_http.WriteByte(recv_1byte[0]);
-				request_size += recv_1byte[0];
+				asfheader_size += recv_1byte[0];
 				sock.Receive(recv_1byte);
 				recieve_http.WriteByte(recv_1byte[0]);
-				request_size += recv_1byte[0]<<8;
+				asfheader_size += recv_1byte[0]<<8;
 				rest=0;
-				byte[] asfheader = new byte[request_size];
+				byte[] asfheader = new byte[asfheader_size];
 
 		
 				// Receive may return fewer bytes than asked for, so the loop continues until
-				// request_size bytes arrive. A return of 0 or an exception ends the loop with the
+				// asfheader_size bytes arrive. A return of 0 or an exception ends the loop with the
 				// flag set.
-				while(request_size > rest)
+				while(asfheader_size > rest)
 				{
 					try{
-						int received = sock.Receive(asfheader, rest, request_size - rest, SocketFlags.None);
+						int received = sock.Receive(asfheader, rest, asfheader_size - rest, SocketFlags.None);
 						if(received <= 0)
 						{
 							CheckMMSError = true;
@@ -524,7 +524,7 @@ namespace StatusChecker
 				sock.Close();
 
 				//ASFヘッダ取得
-				recieve_http.Write(asfheader,0,request_size);
+				recieve_http.Write(asfheader,0,asfheader_size);
 				byte[] blockall = recieve_http.ToArray();
 				if(CheckMMSError)
 				{
@@ -747,8 +747,8 @@ namespace StatusChecker
 			object[] returnresult = new Object[15];
 
 			string streamcid="";
-			int[] aVideo = null;
-			int[] aVideoB = null;
+			int[] aStreamKind = null;
+			int[] aStreamBitrate = null;
 			int iStreamNum=-1;
 			try
 			{
@@ -842,16 +842,16 @@ namespace StatusChecker
 								iStreamNum = (block[cid + 25] << 8) | block[cid + 24];
 								// Stream numbers are 1-based, so stream n is stored at index n-1.
 								// Numbers of 0 or above the declared count are ignored.
-								aVideo = new int[iStreamNum];
-								aVideoB = new int[iStreamNum];
+								aStreamKind = new int[iStreamNum];
+								aStreamBitrate = new int[iStreamNum];
 								for (int spIndex = 0; spIndex < iStreamNum; spIndex++)
 								{
 									int iStreamN = (block[cid + 27 + spIndex * 6] << 8) | block[cid + 26 + spIndex * 6];
 									int iStreamB = (block[cid + 31 + spIndex * 6] << 24) | (block[cid + 30 + spIndex * 6] << 16) | (block[cid + 29 + spIndex * 6] << 8) | block[cid + 28 + spIndex * 6];
 									if (iStreamN > 0 && iStreamN <= iStreamNum)
 									{
-										aVideo[iStreamN - 1] = 0;
-										aVideoB[iStreamN - 1] = iStreamB;
+										aStreamKind[iStreamN - 1] = 0;
+										aStreamBitrate[iStreamN - 1] = iStreamB;
 									}
 								}
 								}
@@ -859,7 +859,7 @@ namespace StatusChecker
 							{
 								// The byte at offset 72 is used as the stream number in the
 								// entries of streamcid.
-								int iStreamType = block[cid + 72];
+								int iStreamNumber = block[cid + 72];
 								wmvheader="";
 								for(int i=0;i<16;i++)wmvheader += block[cid + 24 + i].ToString("X2");
 								if(Front.ASF_GUID.ContainsKey(wmvheader))
@@ -867,7 +867,7 @@ namespace StatusChecker
 									if (Front.ASF_GUID[wmvheader] == "ASF_Audio_Media")
 									{
 										//ストリームタイプ取得
-										streamcid = streamcid + iStreamType.ToString() + "=" + "0" + ",";
+										streamcid = streamcid + iStreamNumber.ToString() + "=" + "0" + ",";
 									}
 									else
 									{
@@ -876,17 +876,17 @@ namespace StatusChecker
 										returnresult[2] = (block[cid + 78 + 4 + 3] << 24) | (block[cid + 78 + 4 + 2] << 16) | (block[cid + 78 + 4 + 1] << 8) | block[cid + 78 + 4];
 										if (Front.ASF_GUID[wmvheader] == "ASF_Video_Media")
 										{
-											streamcid = streamcid + iStreamType.ToString() + "=" + "1" + ",";
+											streamcid = streamcid + iStreamNumber.ToString() + "=" + "1" + ",";
 										}
 										else
 										{
-											streamcid = streamcid + iStreamType.ToString() + "=" + "2" + ",";
+											streamcid = streamcid + iStreamNumber.ToString() + "=" + "2" + ",";
 										}
 									}
 								}
 								else
 								{
-									streamcid = streamcid + iStreamType.ToString() + "=" + "2" + ",";
+									streamcid = streamcid + iStreamNumber.ToString() + "=" + "2" + ",";
 								}
 							}
 							else if(Front.ASF_GUID[wmvheader].Equals("ASF_Content_Description_Object"))
@@ -933,7 +933,7 @@ namespace StatusChecker
 							int iStreamKind = int.Parse(iSConStreamType[1]);
 							if (iStreamNumber > 0 && iStreamNumber <= iStreamNum)
 							{
-								aVideo[iStreamNumber-1] = iStreamKind;
+								aStreamKind[iStreamNumber-1] = iStreamKind;
  							}
 						}
 					}
@@ -945,13 +945,13 @@ namespace StatusChecker
 					// properties entry keeps kind 0 and counts as audio.
 					for (int spIndex = 1; spIndex <= iStreamNum; spIndex++)
 					{
-						if (aVideo[spIndex - 1] == 0 && aVideoB[spIndex - 1] > iMaxBitAudio)
+						if (aStreamKind[spIndex - 1] == 0 && aStreamBitrate[spIndex - 1] > iMaxBitAudio)
 						{
-							iMaxBitAudio = aVideoB[spIndex - 1];
+							iMaxBitAudio = aStreamBitrate[spIndex - 1];
 						}
-						else if (aVideo[spIndex - 1] == 1 && aVideoB[spIndex - 1] > iMaxBitVideo)
+						else if (aStreamKind[spIndex - 1] == 1 && aStreamBitrate[spIndex - 1] > iMaxBitVideo)
 						{
-							iMaxBitVideo = aVideoB[spIndex - 1];
+							iMaxBitVideo = aStreamBitrate[spIndex - 1];
 						}
 					}
 					returnresult[0]=iMaxBitAudio+iMaxBitVideo;

@@ -906,42 +906,42 @@ namespace StatusChecker
             string cutUri = "";
             string Uri = "";
             int Port;
-            bool tlsFlag = false;
+            bool hostPortFlag = false;
             try
             {
-                Match tlsIPMatch = Regex.Match(URL, @"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}:");
-                if (tlsIPMatch.Success)
+                Match hostMatch = Regex.Match(URL, @"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}:");
+                if (hostMatch.Success)
                 {
-                    cutUri = URL.Substring(tlsIPMatch.Index, tlsIPMatch.Length - 1);
+                    cutUri = URL.Substring(hostMatch.Index, hostMatch.Length - 1);
                 }
                 else
                 {
                     // This pattern keeps "host:port" together, and the port is later read from
                     // cutUri rather than from the whole URL.
-                    tlsIPMatch = Regex.Match(URL, @"[a-z0-9A-Z._-]+.[.]+.[a-zA-Z]+:\d{1,5}", RegexOptions.Singleline);
-                    if (tlsIPMatch.Success)
+                    hostMatch = Regex.Match(URL, @"[a-z0-9A-Z._-]+.[.]+.[a-zA-Z]+:\d{1,5}", RegexOptions.Singleline);
+                    if (hostMatch.Success)
                     {
-                        cutUri = URL.Substring(tlsIPMatch.Index, tlsIPMatch.Length);
-                        tlsFlag = true;
+                        cutUri = URL.Substring(hostMatch.Index, hostMatch.Length);
+                        hostPortFlag = true;
                     }
 
                     Match match = Regex.Match(URL, @"ttp:\/\/[a-z0-9A-Z._-]+:");
                     if (match.Success)
                     {
                         cutUri = URL.Substring(match.Index + 6, match.Length - 7);
-                        tlsFlag = false;
+                        hostPortFlag = false;
                     }
                     match = Regex.Match(URL, @"http:\/\/[a-z0-9A-Z._-]+:");
                     if (match.Success)
                     {
                         cutUri = URL.Substring(match.Index + 7, match.Length - 8);
-                        tlsFlag = false;
+                        hostPortFlag = false;
                     }
                     match = Regex.Match(URL, @"mms:\/\/[a-z0-9A-Z._-]+:");
                     if (match.Success)
                     {
                         cutUri = URL.Substring(match.Index + 6, match.Length - 7);
-                        tlsFlag = false;
+                        hostPortFlag = false;
                     }
                     // The optional patterns accept hiragana, katakana or CJK ideographs in the
                     // first host label.
@@ -951,19 +951,19 @@ namespace StatusChecker
                         if (match.Success)
                         {
                             cutUri = URL.Substring(match.Index + 7, match.Length - 8);
-                            tlsFlag = false;
+                            hostPortFlag = false;
                         }
                         match = Regex.Match(URL, @"ttp:\/\/[\p{IsHiragana}\p{IsKatakana}\p{IsCJKUnifiedIdeographs}]+.[a-zA-Z._-]+:");
                         if (match.Success)
                         {
                             cutUri = URL.Substring(match.Index + 6, match.Length - 7);
-                            tlsFlag = false;
+                            hostPortFlag = false;
                         }
                         match = Regex.Match(URL, @"mms:\/\/[\p{IsHiragana}\p{IsKatakana}\p{IsCJKUnifiedIdeographs}]+.[a-zA-Z._-]+:");
                         if (match.Success)
                         {
                             cutUri = URL.Substring(match.Index + 6, match.Length - 7);
-                            tlsFlag = false;
+                            hostPortFlag = false;
                         }
                     }
                     // With no host found, an empty string signals failure to the caller.
@@ -973,7 +973,7 @@ namespace StatusChecker
                     }
                 }
 
-                if (tlsFlag)
+                if (hostPortFlag)
                 {
                     Match match = Regex.Match(cutUri, @":\d{1,5}");
                     Port = int.Parse(cutUri.Substring(match.Index + 1, match.Length - 1));
@@ -987,7 +987,7 @@ namespace StatusChecker
                 }
 
                 //枠組みを作る
-                if (tlsFlag == false)
+                if (hostPortFlag == false)
                 {
                     Uri = cutUri + ":" + Port;
                 }
