@@ -649,7 +649,7 @@ namespace StatusChecker
 			CheckFinisher finisher = new CheckFinisher();
 			finisher.progress = progress;
 			// 最後の行が空ならその行にそのまま checked 行を書く
-			finisher.flag = Front.Result[Front.Result.Length - 1] == "";
+			finisher.lastLineEmpty = Front.Result[Front.Result.Length - 1] == "";
 			Invoke(new MethodInvoker(finisher.Finish));
 		}
 
@@ -809,7 +809,7 @@ namespace StatusChecker
 										double iAvgTimePerFrame = ((block[cid + 76 + 7] << 24) | (block[cid + 76 + 6] << 16) | (block[cid + 76 + 5] << 8) | block[cid + 76 + 4]) + ((block[cid + 76 + 3] << 24) | (block[cid + 76 + 2] << 16) | (block[cid + 76 + 1] << 8) | block[cid + 76]);
 										if(iAvgTimePerFrame>0)
 										{
-											returnresult[4] = (int)(((double)(1)/iAvgTimePerFrame)*10000000);
+											returnresult[4] = (int)((1/iAvgTimePerFrame)*10000000);
 										}
 										else
 										{

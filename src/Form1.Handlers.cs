@@ -141,7 +141,7 @@ namespace StatusChecker
         {
             try
             {
-                Allsave(Application.StartupPath);
+                AllSave(Application.StartupPath);
             }
             catch
             {
@@ -152,7 +152,7 @@ namespace StatusChecker
         /// Files are written in order from main to sub5. A failure partway leaves the earlier files
         /// already overwritten.
         /// </summary>
-        private void Allsave(string path)
+        private void AllSave(string path)
         {
             try
             {
@@ -254,8 +254,7 @@ namespace StatusChecker
 
             // Size is stored only while the window is not minimized, so the restored size is never
             // the minimized one.
-            Size s = this.Size;
-            Front.WindowW = s.Width;
+            Front.WindowW = this.Size.Width;
             Front.WindowH = this.Size.Height;
         }
 
@@ -265,8 +264,7 @@ namespace StatusChecker
             // off-screen position.
             if (WindowState != FormWindowState.Minimized)
             {
-                Point p = this.Location;
-                Front.WindowX = p.X;
+                Front.WindowX = this.Location.X;
                 Front.WindowY = this.Location.Y;
             }
         }
@@ -701,18 +699,15 @@ namespace StatusChecker
                 }
                 else
                 {
-                    string ppath = Front.PlayerPath;     //WMPLayerPath
-                    string strLAN = url;    //WMPLayerPath2
-
                     // 前回起動したプロセスが存在していれば確認しない。
                     // 以下の様にすれば、前回終了したかどうかの情報は破棄される。
                     if (this.extProcess != null) this.extProcess = null;
 
                     this.extProcess = new Process();
 
-                    this.extProcess.StartInfo.FileName = ppath;
+                    this.extProcess.StartInfo.FileName = Front.PlayerPath;
                     //コマンドライン引数を指定
-                    this.extProcess.StartInfo.Arguments = strLAN;
+                    this.extProcess.StartInfo.Arguments = url;
 
                     this.extProcess.Start();
                 }
@@ -1078,7 +1073,7 @@ namespace StatusChecker
 
             if (SavefolderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
-                Allsave(SavefolderBrowserDialog.SelectedPath);
+                AllSave(SavefolderBrowserDialog.SelectedPath);
             }
         }
 

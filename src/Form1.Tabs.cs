@@ -285,17 +285,14 @@ namespace StatusChecker
                 }
                 else
                 {
-                    string exePath = Front.PlayerPath;
-                    String arguments = surl;
-
                     if (extProcess != null)
                     {
                         extProcess = null;
                     }
 
                     extProcess = new Process();
-                    extProcess.StartInfo.FileName = exePath;
-                    extProcess.StartInfo.Arguments = arguments;
+                    extProcess.StartInfo.FileName = Front.PlayerPath;
+                    extProcess.StartInfo.Arguments = surl;
                     extProcess.Start();
                 }
 
@@ -312,23 +309,23 @@ namespace StatusChecker
             // Pass one maps each normalised address to the line where it first appears and records
             // the line numbers of later repeats. Lines where CheckAdd returns an empty value are
             // never treated as duplicates.
-            Dictionary<string, int> d = new Dictionary<string, int>();
-            List<int> o = new List<int>();
+            Dictionary<string, int> firstLines = new Dictionary<string, int>();
+            List<int> repeats = new List<int>();
             int j = 0;
-            foreach (string i in SelectedURLList().Lines)
+            foreach (string url in SelectedURLList().Lines)
             {
-                string x = CheckAdd(i);
+                string address = CheckAdd(url);
                 try
                 {
-                    if (!String.IsNullOrEmpty(x))
+                    if (!String.IsNullOrEmpty(address))
                     {
-                        if (d.ContainsKey(x))
+                        if (firstLines.ContainsKey(address))
                         {
-                            o.Add(j);
+                            repeats.Add(j);
                         }
                         else
                         {
-                            d.Add(x, j);
+                            firstLines.Add(address, j);
                         }
                     }
                 }
@@ -349,7 +346,7 @@ namespace StatusChecker
             // A, C, line 2 is dropped, giving A, B and C.
             foreach (string line in lines)
             {
-                if (!o.Contains(l))
+                if (!repeats.Contains(l))
                 {
                     buf += line + "\r\n";
                 }
@@ -420,14 +417,14 @@ namespace StatusChecker
                 // Gives the percentage of Front.SuccPer out of count, clamped to 100. For example,
                 // 3 of 12 gives 25. If count is 0, the double division produces infinity or NaN
                 // before the cast to int.
-                int count = (int)(((double)Front.SuccPer / (double)this.count) * 100);
-                if (count > 100)
+                int percent = (int)((double)Front.SuccPer / count * 100);
+                if (percent > 100)
                 {
                     owner.ProgressBar1.Value = 100;
                 }
                 else
                 {
-                    owner.ProgressBar1.Value = count;
+                    owner.ProgressBar1.Value = percent;
                 }
                 // All six tab bars show the same value, because a single check drives every tab's
                 // display.
@@ -451,7 +448,7 @@ namespace StatusChecker
         private sealed class CheckFinisher
         {
             public CheckProgress progress;
-            public bool flag;
+            public bool lastLineEmpty;
             public void Finish()
             {
 
@@ -461,10 +458,10 @@ namespace StatusChecker
                     case 0:
                         // Join keeps a last empty line, which Mono's Lines setter drops
                         progress.owner.URLlist.Text = string.Join("\r\n", progress.CheckAfter);
-                        // When flag is false, a blank line separates the results from the
+                        // When lastLineEmpty is false, a blank line separates the results from the
                         // timestamp; when it is true, the timestamp is appended directly to the
                         // last line.
-                        if (flag == false)
+                        if (lastLineEmpty == false)
                         {
                             progress.owner.URLlist.Text = progress.owner.URLlist.Text + "\r\n" + "\r\n" + Front.AppName + " " + DateTime.Now.
                                 ToString("yyyy/MM/dd(ddd) HH:mm:ss") + " checked";
@@ -477,7 +474,7 @@ namespace StatusChecker
                         break;
                     case 1:
                         progress.owner.URLlist1.Text = string.Join("\r\n", progress.CheckAfter);
-                        if (flag == false)
+                        if (lastLineEmpty == false)
                         {
                             progress.owner.URLlist1.Text = progress.owner.URLlist1.Text + "\r\n" + "\r\n" + Front.AppName + " " + DateTime.Now.
                                 ToString("yyyy/MM/dd(ddd) HH:mm:ss") + " checked";
@@ -490,7 +487,7 @@ namespace StatusChecker
                         break;
                     case 2:
                         progress.owner.URLlist2.Text = string.Join("\r\n", progress.CheckAfter);
-                        if (flag == false)
+                        if (lastLineEmpty == false)
                         {
                             progress.owner.URLlist2.Text = progress.owner.URLlist2.Text + "\r\n" + "\r\n" + Front.AppName + " " + DateTime.Now.
                                 ToString("yyyy/MM/dd(ddd) HH:mm:ss") + " checked";
@@ -503,7 +500,7 @@ namespace StatusChecker
                         break;
                     case 3:
                         progress.owner.URLlist3.Text = string.Join("\r\n", progress.CheckAfter);
-                        if (flag == false)
+                        if (lastLineEmpty == false)
                         {
                             progress.owner.URLlist3.Text = progress.owner.URLlist3.Text + "\r\n" + "\r\n" + Front.AppName + " " + DateTime.Now.
                                 ToString("yyyy/MM/dd(ddd) HH:mm:ss") + " checked";
@@ -516,7 +513,7 @@ namespace StatusChecker
                         break;
                     case 4:
                         progress.owner.URLlist4.Text = string.Join("\r\n", progress.CheckAfter);
-                        if (flag == false)
+                        if (lastLineEmpty == false)
                         {
                             progress.owner.URLlist4.Text = progress.owner.URLlist4.Text + "\r\n" + "\r\n" + Front.AppName + " " + DateTime.Now.
                                 ToString("yyyy/MM/dd(ddd) HH:mm:ss") + " checked";
@@ -529,7 +526,7 @@ namespace StatusChecker
                         break;
                     case 5:
                         progress.owner.URLlist5.Text = string.Join("\r\n", progress.CheckAfter);
-                        if (flag == false)
+                        if (lastLineEmpty == false)
                         {
                             progress.owner.URLlist5.Text = progress.owner.URLlist5.Text + "\r\n" + "\r\n" + Front.AppName + " " + DateTime.Now.
                                 ToString("yyyy/MM/dd(ddd) HH:mm:ss") + " checked";
