@@ -181,20 +181,18 @@ namespace StatusChecker
 
             this.Text = "ショートカット設定/" + this._keyInt.ToString();
 
-            // Bits 0x20000, 0x40000 and 0x10000 are the Control, Alt and Shift flags of Keys. The
-            // -65536 mask restricts the test to the modifier half of the value.
-            CtrlCheck.Checked = ((int)Front.SibList[_keys].ShurtCutKey & 0x20000 & -65536) == 0x20000;
-            AltCheck.Checked = ((int)Front.SibList[_keys].ShurtCutKey & 0x40000 & -65536) == 0x40000;
-            ShiftCheck.Checked = ((int)Front.SibList[_keys].ShurtCutKey & 0x10000 & -65536) == 0x10000;
+            CtrlCheck.Checked = (Front.SibList[_keys].ShurtCutKey & Keys.Control) == Keys.Control;
+            AltCheck.Checked = (Front.SibList[_keys].ShurtCutKey & Keys.Alt) == Keys.Alt;
+            ShiftCheck.Checked = (Front.SibList[_keys].ShurtCutKey & Keys.Shift) == Keys.Shift;
 
             int num = 0;
 
-            // Finds the list entry whose key code equals the low 16 bits of the stored shortcut.
+            // Finds the list entry whose key code equals that of the stored shortcut.
             // If none matches, num ends equal to the item count, and setting SelectedIndex to that
             // value throws.
             foreach (string str in KeycomboBox1.Items)
             {
-                if ((int)((Keys)kc.ConvertFromString(str)) == ((int)Front.SibList[_keys].ShurtCutKey & 0xffff))
+                if ((Keys)kc.ConvertFromString(str) == (Front.SibList[_keys].ShurtCutKey & Keys.KeyCode))
                 {
                     break;
                 }
@@ -265,13 +263,13 @@ namespace StatusChecker
 
             if (Key != Keys.None)
             {
-                foreach (Sib _Sib in Front.SibList)
+                foreach (Sib sib in Front.SibList)
                 {
                     // Warns when another entry already uses this key combination; the user can
                     // still choose to continue. Entries whose shortcut equals this entry's current
                     // one are skipped, so re-saving an unchanged shortcut does not warn.
-                    if ((Front.SibList[_keyInt].ShurtCutKey != _Sib.ShurtCutKey)
-                        && (_Sib.ShurtCutKey == Key))
+                    if ((Front.SibList[_keyInt].ShurtCutKey != sib.ShurtCutKey)
+                        && (sib.ShurtCutKey == Key))
                     {
                         if (DialogResult.No == MessageBox.Show(
                             "同じショートカットキーが登録されています。続行しますか？",
@@ -302,8 +300,8 @@ namespace StatusChecker
 
             Sib SetSib = new Sib(this.KeyTextBox1.Text, Key);
 
-            // Contains relies on Sib's equality, so whether this catches matching text, a matching
-            // key or both depends on how Sib defines it.
+            // Sib does not override Equals, so Contains compares references and a newly made
+            // entry is never found.
             if (Front.SibList.Contains(SetSib))
             {
                 MessageBox.Show(
