@@ -217,7 +217,7 @@ namespace StatusChecker
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.PlayMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.StopMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.終了ToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator20 = new System.Windows.Forms.ToolStripSeparator();
             this.EndMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.SavefolderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
@@ -1865,7 +1865,7 @@ namespace StatusChecker
             this.toolStripSeparator2,
             this.PlayMenuItem,
             this.StopMenuItem,
-            this.終了ToolStripMenuItem,
+            this.toolStripSeparator20,
             this.EndMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(209, 154);
@@ -1900,9 +1900,9 @@ namespace StatusChecker
             this.StopMenuItem.Size = new System.Drawing.Size(208, 22);
             this.StopMenuItem.Text = "停止";
             this.StopMenuItem.Click += new System.EventHandler(this.StopMenuItem_Click);
-            // 終了ToolStripMenuItem
-            this.終了ToolStripMenuItem.Name = "終了ToolStripMenuItem";
-            this.終了ToolStripMenuItem.Size = new System.Drawing.Size(205, 6);
+            // toolStripSeparator20
+            this.toolStripSeparator20.Name = "toolStripSeparator20";
+            this.toolStripSeparator20.Size = new System.Drawing.Size(205, 6);
             // EndMenuItem
             this.EndMenuItem.Name = "EndMenuItem";
             this.EndMenuItem.Size = new System.Drawing.Size(208, 22);

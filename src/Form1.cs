@@ -93,10 +93,7 @@ namespace StatusChecker
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
 		private System.Windows.Forms.ToolStripMenuItem PlayMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem StopMenuItem;
-		/// <summary>
-		/// Despite its name, this is a separator placed just above EndMenuItem.
-		/// </summary>
-		private System.Windows.Forms.ToolStripSeparator 終了ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator20;
 		private System.Windows.Forms.ToolStripMenuItem EndMenuItem;
 		private System.Windows.Forms.TabPage TabSub1;
 		private System.Windows.Forms.TabPage TabSub2;
