@@ -105,6 +105,9 @@ namespace StatusChecker.Tests
             Rectangle row = app.Do(() => view.Items[0].Bounds);
             app.ClickAt(view, 1, new Point(row.X + 10, row.Y + row.Height / 2), 2);
             SibCustomizeSetDialog set = app.WaitForm<SibCustomizeSetDialog>();
+            // the dialog opens on the row's shortcut, Ctrl+Shift+W
+            Assert.Equal("True False True W", app.Do(() => AppFixture.Field<CheckBox>(set, "CtrlCheck").Checked + " " + AppFixture.Field<CheckBox>(set, "AltCheck").Checked
+                + " " + AppFixture.Field<CheckBox>(set, "ShiftCheck").Checked + " " + AppFixture.Field<ComboBox>(set, "KeycomboBox1").SelectedItem));
             app.Do(() =>
             {
                 AppFixture.Field<TextBox>(set, "KeyTextBox1").Text = "★";
