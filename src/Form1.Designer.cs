@@ -312,7 +312,7 @@ namespace StatusChecker
             this.AlltabOpenContextMenu.Name = "AlltabOpenContextMenu";
             this.AlltabOpenContextMenu.Size = new System.Drawing.Size(194, 22);
             this.AlltabOpenContextMenu.Text = "表の読み込み(全タブ)";
-            this.AlltabOpenContextMenu.Click += new System.EventHandler(this.AlltabOpenContextMEnu_Click);
+            this.AlltabOpenContextMenu.Click += new System.EventHandler(this.AlltabOpenContextMenu_Click);
             // AllClearContextMenu
             this.AllClearContextMenu.Name = "AllClearContextMenu";
             this.AllClearContextMenu.Size = new System.Drawing.Size(194, 22);

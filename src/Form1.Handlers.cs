@@ -1024,7 +1024,7 @@ namespace StatusChecker
             }
         }
 
-        private void AlltabOpenContextMEnu_Click(object sender, EventArgs e)
+        private void AlltabOpenContextMenu_Click(object sender, EventArgs e)
         {
             LoadBrowserDialog.SelectedPath = Application.StartupPath;
 
